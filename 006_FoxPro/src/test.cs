@@ -1,0 +1,14 @@
+using FoxPro.Operazioni_DB.Metodi;
+using FoxPro.Query;
+using System.Data.Odbc;
+
+namespace FoxPro
+{
+    class test
+    {
+        public test()
+        {
+            
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace QENetUpdate.Modelli.Risposte
+{
+    public class UltimaVersione
+    {
+        public string Versione { get; set; }
+    }
+}

@@ -1,0 +1,214 @@
+using QENetUpdate.Utili;
+using System;
+using System.Linq;
+using System.Net;
+using System.Windows;
+using System.Windows.Input;
+
+namespace QENetUpdate
+{
+    /// <summary>
+    /// Interaction logic for Update.xaml
+    /// </summary>
+    public partial class Update : Window
+    {
+        static readonly string[] SizeSuffixes =
+                 { "bytes", "KB", "MB", "GB", "TB", "PB", "EB", "ZB", "YB" };
+
+        private static string SizeSuffix(Int64 value, int decimalPlaces = 1)
+        {
+            if (decimalPlaces < 0) { throw new ArgumentOutOfRangeException("decimalPlaces"); }
+            if (value < 0) { return "-" + SizeSuffix(-value, 1); }
+            if (value == 0) { return string.Format("{0:n" + decimalPlaces + "} bytes", 0); }
+
+            // mag is 0 for bytes, 1 for KB, 2, for MB, etc.
+            int mag = (int)Math.Log(value, 1024);
+
+            // 1L << (mag * 10) == 2 ^ (10 * mag) 
+            // [i.e. the number of bytes in the unit corresponding to mag]
+            decimal adjustedSize = (decimal)value / (1L << (mag * 10));
+
+            // make adjustment when the value is large enough that
+            // it would round up to 1000 or more
+            if (Math.Round(adjustedSize, decimalPlaces) >= 1000)
+            {
+                mag += 1;
+                adjustedSize /= 1024;
+            }
+
+            return string.Format("{0:n" + decimalPlaces + "} {1}",
+                adjustedSize,
+                SizeSuffixes[mag]);
+        }
+        public string applicativo
+        {
+            get { return Properties.Settings.Default.NomeDiVis; }
+        }
+
+        private void Drag_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            this.DragMove();
+            e.Handled = true;
+        }
+
+        public Update()
+        {
+            InitializeComponent();
+            this.DataContext = this;
+            txtAvviso.Text = "Attendere il completamento dell aggiornamento di:\n " + Properties.Settings.Default.NomeDiVis;
+        }
+
+        private void Window_Loaded(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                if (!ProgrammaInEsecuzione())
+                {
+                    ProseguiAggiornamento();
+                }
+            }
+            catch (Exception ex)
+            {
+                App.Output(ex.Message, Modelli.Costanti.AlertLevel.Error);
+                this.DialogResult = false;
+            }
+        }
+
+        private bool ProgrammaInEsecuzione()
+        {
+            if (System.Diagnostics.Process.GetProcesses().Count((p) => p.ProcessName.Equals(App.eseguibile.Substring(0, App.eseguibile.LastIndexOf('.')))) > 0)
+            {
+                OKBTN.Visibility = System.Windows.Visibility.Visible;
+                PART_Progression.Visibility = System.Windows.Visibility.Hidden;
+                txtAvviso.Text = "Chiudere il programma " + Properties.Settings.Default.NomeDiVis + " e premere ok per proseguire.";
+                return true;
+            }
+            return false;
+        }
+
+        private void ProseguiAggiornamento()
+        {
+            OKBTN.Visibility = System.Windows.Visibility.Collapsed;
+            PART_Progression.Visibility = System.Windows.Visibility.Visible;
+
+
+            if (((App.quaderno.isServer && App.verOnline != null && App.verLocale != null && App.verOnline > App.verLocale)
+                || (!App.quaderno.isServer && App.verOnline != null && App.verServer != null && App.verOnline > App.verServer))
+                || App.verServer == null)
+            {
+                Web.DownloadFinito += Web_DownloadFinito;
+                Web.ReportStatus += Web_ReportStatus;
+                App.Output("Avvio download");
+
+                App.apiClient.Scarica(App.verOnline.ToString(), App.eseguibile);
+            }
+            else
+            {
+                if (!App.quaderno.isServer)
+                {
+                    if (App.verServer != null && App.verLocale != null && App.verServer > App.verLocale || App.verServer != null && App.verLocale == null)
+                    {
+                        App.Output("Avvio copia dal server");
+                        PART_WebInfo.Visibility = System.Windows.Visibility.Collapsed;
+                        PART_CopyInfo.Visibility = System.Windows.Visibility.Visible;
+                        Net.CopiaTuttoProgressChanged += Net_CopiaTuttoProgressChanged;
+                        Net.CopiaTuttoCompleted += Net_CopiaTuttoCompleted;
+                        Net.CopiaTuttoAsync(System.IO.Path.GetDirectoryName(App.percorsoAppServer), App.myExePath);
+                    }
+                    else
+                    {
+                        DialogResult = false;
+                    }
+                }
+                else
+                {
+                    DialogResult = false;
+                }
+            }
+        }
+
+        private void Net_CopiaTuttoCompleted(System.ComponentModel.AsyncCompletedEventArgs e)
+        {
+            App.Output("Copia file terminata " + (e.Error != null ? "con errori: " + e.Error.Message : "senza errori"));
+            if (e.Error == null)
+            {
+                this.DialogResult = true;
+            }
+            else
+            {
+                this.DialogResult = false;
+            }
+        }
+
+        private void Net_CopiaTuttoProgressChanged(System.ComponentModel.ProgressChangedEventArgs e)
+        {
+            PART_CopyInfo.Text = "Copio: " + e.UserState.ToString();
+            PART_ProgressionBar.Value = e.ProgressPercentage;
+        }
+
+        private void Web_ReportStatus(DownloadProgressChangedEventArgs e)
+        {
+            TotalByte.Text = SizeSuffix(e.TotalBytesToReceive);
+            CurrentByte.Text = SizeSuffix(e.BytesReceived);
+            PART_ProgressionBar.Value = e.ProgressPercentage;
+        }
+
+        private void Web_DownloadFinito(System.ComponentModel.AsyncCompletedEventArgs e)
+        {
+            App.Output("Avvio unzip");
+
+
+            Ionic.Zip.ZipFile zip = Ionic.Zip.ZipFile.Read(App.verOnline.ToString() + ".zip");
+            zip.FlattenFoldersOnExtract = false;
+            using (zip)
+            {
+                foreach (var entry in zip)
+                {
+                    if (!DentroCartella(App.myExePath, entry.FileName))
+                    {
+                        continue;
+                    }
+                    entry.Extract(App.myExePath, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
+                }
+            };
+
+            System.IO.File.Delete(App.verOnline.ToString() + ".zip");
+
+
+            if (!(App.quaderno.isServer))
+            {
+                App.Output("Avvio copia sul server");
+                PART_WebInfo.Visibility = System.Windows.Visibility.Collapsed;
+                PART_CopyInfo.Visibility = System.Windows.Visibility.Visible;
+                //Copio su Server
+                Net.CopiaTuttoProgressChanged += Net_CopiaTuttoProgressChanged;
+                Net.CopiaTuttoCompleted += Net_CopiaTuttoCompleted;
+                Net.CopiaTuttoAsync(App.myExePath, System.IO.Path.GetDirectoryName(App.percorsoAppServer));
+            }
+            else
+            {
+                DialogResult = true;
+            }
+        }
+
+        private void OKBTN_Click(object sender, RoutedEventArgs e)
+        {
+            if (!ProgrammaInEsecuzione())
+            {
+                ProseguiAggiornamento();
+            }
+        }
+
+        private static bool DentroCartella(string cartella, string nomeVoce)
+        {
+            string baseDir = System.IO.Path.GetFullPath(cartella);
+            string sep = System.IO.Path.DirectorySeparatorChar.ToString();
+            if (!baseDir.EndsWith(sep))
+            {
+                baseDir += sep;
+            }
+            string destinazione = System.IO.Path.GetFullPath(System.IO.Path.Combine(baseDir, nomeVoce));
+            return destinazione.StartsWith(baseDir, StringComparison.OrdinalIgnoreCase);
+        }
+    }
+}
