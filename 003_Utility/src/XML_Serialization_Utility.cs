@@ -38,8 +38,7 @@ namespace Utility
 
             using (StreamReader sw = new StreamReader(file))
             {
-                // The "as" cast yields null if the root type differs, so callers may receive null
-                // rather than an exception.
+                // A root element of another type throws InvalidOperationException from Deserialize.
                 collecrit = desSerializer.Deserialize(sw) as ObservableCollection<T>;
             }
 
