@@ -2,6 +2,7 @@ using QuadernoElettronico.Classi;
 using QuadernoElettronico.Enum;
 using QuadernoElettronico.Files;
 using QuadernoElettronico.Interfacce;
+using Config = QuadernoElettronico.Classi.Config;
 using System;
 using System.Linq;
 

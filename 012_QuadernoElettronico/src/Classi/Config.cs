@@ -44,7 +44,7 @@ namespace QuadernoElettronico.Classi
 		{
 			// Discards any previously loaded files.
 			Files = new List<IFile>();
-			var azienda = new Azienda(Path.Combine(basepath, "Azienda.pix"));
+			var azienda = new Azienda(basepath);
 			var confrete = new Confrete(Path.Combine(basepath, "Confrete.pix"));
 			AddFile(azienda);
 			AddFile(confrete);

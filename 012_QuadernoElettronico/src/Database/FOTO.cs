@@ -1,4 +1,3 @@
-using TypeUtil;
 using TypeUtil.DataTable;
 
 namespace QuadernoElettronico.Database

@@ -1,5 +1,4 @@
 using System;
-using TypeUtil;
 using TypeUtil.DataTable;
 
 namespace QuadernoElettronico.Database

@@ -1,10 +1,4 @@
 using System;
-using TypeUtil;
-using static TypeUtil.ApplicationUtility;
-using static TypeUtil.BString;
-using static TypeUtil.DataUtility;
-using static TypeUtil.FileUtility;
-using static TypeUtil.MathUtility;
 using DataNamesAttribute = TypeUtil.DataTable.DataNamesAttribute;
 
 namespace QuadernoElettronico.Database

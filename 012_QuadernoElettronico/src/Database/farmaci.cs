@@ -1,9 +1,3 @@
-using TypeUtil;
-using static TypeUtil.ApplicationUtility;
-using static TypeUtil.BString;
-using static TypeUtil.DataUtility;
-using static TypeUtil.FileUtility;
-using static TypeUtil.MathUtility;
 using DataNamesAttribute = TypeUtil.DataTable.DataNamesAttribute;
 
 namespace QuadernoElettronico.Database

@@ -1,6 +1,5 @@
 using System.Data.SqlClient;
 using TypeUtil.DataTable;
-using TypeUtil.Objects;
 
 namespace QuadernoElettronico.Database
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using TypeUtil.DataTable;
-using TypeUtil.Objects;
 
 namespace QuadernoElettronico.Database
 {

@@ -1,5 +1,4 @@
 using QuadernoElettronico.Interfacce;
-using QuadernoElettronico.Models;
 
 namespace QuadernoElettronico.Files
 {
