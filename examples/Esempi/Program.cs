@@ -11,6 +11,7 @@ namespace Esempi
         static readonly Dictionary<string, Func<string[], int>> esempi = new Dictionary<string, Func<string[], int>>
         {
             ["utility"] = EsempioUtility.Esegui,
+            ["quaderno"] = EsempioQuaderno.Esegui,
         };
 
         static int Main(string[] args)

@@ -136,11 +136,33 @@ namespace FoxPro.Operazioni_DB.Metodi
             OdbcConnection cn = new OdbcConnection(connectionString);
             cn.Open();
             string[] filter = { null, null, Path.GetFileNameWithoutExtension(strFileName), null };
-            DataTable dt = cn.GetSchema("Columns", filter);
+            // Mono's System.Data ships without OdbcMetaData.xml, so GetSchema cannot run there.
+            DataTable dt = Type.GetType("Mono.Runtime") == null ? cn.GetSchema("Columns", filter) : SchemaDaLettura(cn, strFileName);
             cn.Close();
 
             return dt;
 
+        }
+
+        /// <summary>
+        /// Nome e tipo (C, N, D, M...) di ogni colonna, dalla descrizione del risultato della tabella
+        /// </summary>
+        private static DataTable SchemaDaLettura(OdbcConnection cn, string strFileName)
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("column_name");
+            dt.Columns.Add("type_name");
+
+            using (var comm = new OdbcCommand("SELECT * FROM [" + Path.GetFileName(strFileName) + "]", cn))
+            using (var reader = comm.ExecuteReader())
+            {
+                for (int i = 0; i < reader.FieldCount; i++)
+                {
+                    dt.Rows.Add(reader.GetName(i), reader.GetDataTypeName(i));
+                }
+            }
+
+            return dt;
         }
 
         public static string GetFieldType(string Database,string nome_campo)
