@@ -1,0 +1,45 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GraphoSignVisual;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    public class GraphoSignVisualTests
+    {
+        static void Premi(Form f, string testo)
+        {
+            f.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<Button>().Single(b => b.Text == testo).PerformClick();
+        }
+
+        [Fact]
+        public void Finestra_orizzontale_Firma_scrive_il_PDF_Annulla_niente()
+        {
+            string dir = GraphoSignTests.Cartella("10,50 30,20 50,60 70,25\n");
+            Environment.SetEnvironmentVariable("WACOM_TRATTI", Path.Combine(dir, "tratti.txt"));
+            Program.sourcePath = dir + "\\";
+            Program.sourceFileName = "doc.html";
+            Program.destPath = dir + "\\";
+
+            Program.destFileName = "annullato.pdf";
+            using (var f = new GraphoSignFormHorizontal())
+            {
+                f.Show();
+                Premi(f, "Annulla");
+                Assert.False(f.Visible);
+            }
+            Program.destFileName = "firmato.pdf";
+            using (var f = new GraphoSignFormHorizontal())
+            {
+                f.Show();
+                Assert.True(f.Width > f.Height);
+                Premi(f, "Firma");
+            }
+
+            Assert.False(File.Exists(Path.Combine(dir, "annullato.pdf")));
+            Assert.True(File.Exists(Path.Combine(dir, "firmato.pdf")));
+        }
+    }
+}
