@@ -73,7 +73,7 @@ namespace GmailLibrary
                         ClientSecret = secret
                     },
                     Scopes,
-                    "user",
+                    "me",
                     CancellationToken.None,
                     new FileDataStore(credPath, true)).Result;
             }

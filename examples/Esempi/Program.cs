@@ -12,6 +12,7 @@ namespace Esempi
         {
             ["utility"] = EsempioUtility.Esegui,
             ["quaderno"] = EsempioQuaderno.Esegui,
+            ["gmail"] = EsempioGmail.Esegui,
         };
 
         static int Main(string[] args)
