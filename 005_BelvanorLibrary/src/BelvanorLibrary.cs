@@ -352,9 +352,9 @@ namespace BelvanorLibrary
                         }
                         else if (stream.Contains(log_l))
                         {
-                            // The +1 skips one separator after "phone". If the text ends right at
-                            // the marker, Substring throws and the catch below reports it.
-                            string numero = stream.Substring(stream.IndexOf(log_l) + log_l.Length + 1).Trim();
+                            // The +1 skips one separator after "phone"; text that ends right at the
+                            // marker leaves an empty remainder.
+                            string numero = stream.Substring(Math.Min(stream.IndexOf(log_l) + log_l.Length + 1, stream.Length)).Trim();
                             // An empty or blank remainder counts as a withheld number.
                             if (numero == "")
                             {

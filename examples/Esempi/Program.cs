@@ -13,6 +13,7 @@ namespace Esempi
             ["utility"] = EsempioUtility.Esegui,
             ["quaderno"] = EsempioQuaderno.Esegui,
             ["gmail"] = EsempioGmail.Esegui,
+            ["belvanor"] = EsempioBelvanor.Esegui,
         };
 
         static int Main(string[] args)

@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Concurrent;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    public class BelvanorTests
+    {
+        [Fact]
+        public void Controllo_ospitato_solleva_Nuovo_Numero_dai_datagrammi()
+        {
+            var numeri = new BlockingCollection<string>();
+            using (var form = new Form())
+            {
+                var controllo = new BelvanorLibrary.BelvanorLibrary();
+                controllo.Nuovo_Numero += n => numeri.Add(n);
+                form.Controls.Add(controllo);
+                form.Show();
+                using (var udp = new UdpClient())
+                {
+                    foreach (var testo in new[] { "CID Caller Number 0612345678", "phone" })
+                    {
+                        var b = Encoding.ASCII.GetBytes(testo);
+                        udp.Send(b, b.Length, "127.0.0.1", 514);
+                        Assert.True(numeri.TryTake(out string numero, 5000));
+                        Assert.Equal(testo == "phone" ? "anonymous" : "0612345678", numero);
+                    }
+                }
+                controllo.Dispose();
+            }
+        }
+
+        [Fact]
+        public void Registrazione_aggiunge_e_toglie_le_chiavi_del_controllo()
+        {
+            Type t = typeof(BelvanorLibrary.BelvanorLibrary);
+            string chiave = @"CLSID\{" + BelvanorLibrary.BelvanorLibrary.ClassId + "}";
+            MethodInfo Funzione(string nome) => t.GetMethod(nome, BindingFlags.NonPublic | BindingFlags.Static);
+
+            Funzione("Register").Invoke(null, new object[] { t });
+            using (var k = Registry.ClassesRoot.OpenSubKey(chiave))
+            {
+                Assert.NotNull(k.OpenSubKey("Control"));
+                Assert.Equal("131457", k.OpenSubKey("MiscStatus").GetValue(""));
+                Assert.Equal(t.Assembly.CodeBase, k.OpenSubKey("InprocServer32").GetValue("CodeBase"));
+                Assert.Equal("{6B1C6F0E-3A52-4E8B-9C1D-5F2A7B8E4D31}", k.OpenSubKey("TypeLib").GetValue(""));
+            }
+            Funzione("Unregister").Invoke(null, new object[] { t });
+            using (var k = Registry.ClassesRoot.OpenSubKey(chiave))
+            {
+                Assert.Null(k.OpenSubKey("Control"));
+                Assert.Null(k.OpenSubKey("TypeLib"));
+                Assert.Null(k.OpenSubKey("InprocServer32").GetValue("CodeBase"));
+            }
+        }
+    }
+}
