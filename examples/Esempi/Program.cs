@@ -14,6 +14,7 @@ namespace Esempi
             ["quaderno"] = EsempioQuaderno.Esegui,
             ["gmail"] = EsempioGmail.Esegui,
             ["belvanor"] = EsempioBelvanor.Esegui,
+            ["qcenter"] = EsempioQCenter.Esegui,
         };
 
         static int Main(string[] args)
