@@ -1,0 +1,8 @@
+namespace DEVX_HtmlEdit
+{
+    public enum ParamType
+    {
+        Normale,
+        Sondaggio
+    }
+}
