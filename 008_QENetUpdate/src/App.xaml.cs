@@ -8,7 +8,7 @@ using System.Windows;
 using QENetUpdate.Utili;
 using QENetUpdate.Modelli;
 using QENetUpdate.Controlli;
-using QENetUpdate.Modelli.Costanti;
+using static QENetUpdate.Modelli.Costanti;
 
 namespace QENetUpdate
 {
@@ -178,7 +178,7 @@ namespace QENetUpdate
             this.Shutdown();
         }
 
-        internal static void Output(string msg, AlertLevel level = AlertLevel.Info)
+        internal static void Output(string msg, AlertLevel level = AlertLevel.None)
         {
             if (level != AlertLevel.None) AlertBox.Show(msg, level, "Quaderno Elettronico DotNet Update");
 

@@ -155,6 +155,12 @@ namespace QENetUpdate
 
         private void Web_DownloadFinito(System.ComponentModel.AsyncCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                App.Output("Download fallito: " + e.Error.Message, Modelli.Costanti.AlertLevel.Error);
+                DialogResult = false;
+                return;
+            }
             App.Output("Avvio unzip");
 
 

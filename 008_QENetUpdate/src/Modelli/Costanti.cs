@@ -7,7 +7,7 @@ namespace QENetUpdate.Modelli
         //Informational message : Tipo di messaggio informativo
         //Warning message: Avviso per qualcosa di sospetto.
         //Error message: Errore Operativo causato da un problema di validazione.
-        public enum AlertLevel { Info, Warning, Error };
+        public enum AlertLevel { None, Info, Warning, Error };
 
     }
 }
