@@ -4,9 +4,8 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows;
 using System.Reflection;
-using Quavidex.QuadernoLibrary.Core.Database;
+using QuadernoElettronico.Database;
 using Quavidex.QuadernoLibrary.NFC;
-using Quavidex.QuadernoLibrary.Core;
 
 namespace Ut_NFCWriter
 {

@@ -8,7 +8,7 @@ using System.Windows.Input;
 using System.Windows.Media.Imaging;
 using System.ComponentModel;
 using Quavidex.QuadernoLibrary.NFC;
-using Quavidex.QuadernoLibrary.Core.Database;
+using QuadernoElettronico.Database;
 
 namespace Ut_NFCWriter
 {
