@@ -23,3 +23,23 @@ namespace FlSigCaptLib
         public TypeIdentifierAttribute(string scope, string identifier) { }
     }
 }
+
+namespace FlWizCOMLib
+{
+    [AttributeUsage(AttributeTargets.All)]
+    internal sealed class TypeIdentifierAttribute : Attribute
+    {
+        public TypeIdentifierAttribute() { }
+        public TypeIdentifierAttribute(string scope, string identifier) { }
+    }
+}
+
+namespace wgssSTU
+{
+    [AttributeUsage(AttributeTargets.All)]
+    internal sealed class TypeIdentifierAttribute : Attribute
+    {
+        public TypeIdentifierAttribute() { }
+        public TypeIdentifierAttribute(string scope, string identifier) { }
+    }
+}

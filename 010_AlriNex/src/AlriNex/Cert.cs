@@ -77,7 +77,8 @@ namespace AlriNex
             if (fromFile)
             {
                 string alias = null;
-                Pkcs12Store pk12 = new Pkcs12Store(new FileStream(Path, FileMode.Open, FileAccess.Read), password.ToCharArray());
+                Pkcs12Store pk12 = new Pkcs12StoreBuilder().Build();
+                pk12.Load(new FileStream(Path, FileMode.Open, FileAccess.Read), password.ToCharArray());
 
                 //Estrapolo le chiavi e la chain dei certificati applicabili,
                 // sostanzialmente anche le CAs emittenti.. o il certificato di una CRL...

@@ -115,7 +115,9 @@ namespace AlriNex
 		{
 			MemoryStream baos = new MemoryStream();
 			// Close writes the end of the XMP packet, so ToArray must come after it.
-			new XmpWriter(baos, info).Close();
+			var dati = new System.util.NullValueDictionary<string, string>();
+			foreach (DictionaryEntry voce in info) dati[(string)voce.Key] = (string)voce.Value;
+			new XmpWriter(baos, dati).Close();
 			return baos.ToArray();
 		}
 		

@@ -327,7 +327,7 @@ namespace AlriNex
         {
             // A new font object is created on every call, so the three fonts of a pad never share
             // state.
-            stdole.IFontDisp toRet = new stdole.StdFontClass();
+            stdole.IFontDisp toRet = (stdole.IFontDisp)new stdole.StdFontClass();
             toRet.Name = fontName;
             toRet.Size = fontSize;
 
