@@ -67,7 +67,10 @@ namespace Enterprise.Tests
             {
                 TokenSalvato();
                 var gmail = new GmailHelper();
-                Assert.Equal("0", gmail.CollegaAccount());
+                // Senza token CollegaAccount aspetterebbe l'accesso da browser
+                var collega = Task.Run(() => gmail.CollegaAccount());
+                Assert.True(collega.Wait(60000), "token salvato non trovato");
+                Assert.Equal("0", collega.Result);
                 Assert.Equal("0", gmail.Invia("a@esempio.it;b@esempio.it", "studio@esempio.it", "Promemoria", "<p>Ciao</p><img src=\"data:image/png;base64," + Png + "\" />", allegato + ";" + Path.Combine(dir, "manca.pdf")));
             }
             finally

@@ -69,6 +69,8 @@ namespace Enterprise.Tests
 
             Assert.Null(client.ControlloSessioneLab("1", "000000"));
             Assert.Contains("Not Found", client.ErrorMessage);
+            Assert.NotNull(client.LinkAccesso("1", 42, "tablet"));
+            Assert.Null(client.ErrorMessage);
         }
     }
 }

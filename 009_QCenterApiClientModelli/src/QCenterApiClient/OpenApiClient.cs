@@ -30,8 +30,7 @@ namespace QCenterApiClient
         private RestClient client;
 
         /// <summary>
-        /// Holds the last failure text and is never cleared, so a stale message can survive a later
-        /// successful call.
+        /// Holds the failure text of the last call; each call clears it first.
         /// </summary>
         public string ErrorMessage { get; set; }
 
@@ -113,6 +112,7 @@ namespace QCenterApiClient
             {
                 // Renew before each call; because RichiedoAutorizzazioneApi throws instead of
                 // returning false, the inner throw is not reached in practice.
+                ErrorMessage = null;
                 if (AutorizzazioneScaduta) { if (!RichiedoAutorizzazioneApi(ver)) throw new Exception("Errore nella richiesta di autorizzazione alle API Quaderno Elettronico!"); }
 
                 // Reset on every call so a token renewed by any method is the one sent.
@@ -149,6 +149,7 @@ namespace QCenterApiClient
             Accesso ret = null;
             try
             {
+                ErrorMessage = null;
                 if (AutorizzazioneScaduta) { if (!RichiedoAutorizzazioneApi(ver)) throw new Exception("Errore nella richiesta di autorizzazione alle API Quaderno Elettronico!"); }
 
                 client.Authenticator = new JwtAuthenticator(this.apiToken);
@@ -183,6 +184,7 @@ namespace QCenterApiClient
             bool ret = false;
             try
             {
+                ErrorMessage = null;
                 if (AutorizzazioneScaduta) { if (!RichiedoAutorizzazioneApi(ver)) throw new Exception("Errore nella richiesta di autorizzazione alle API Quaderno Elettronico!"); }
 
                 client.Authenticator = new JwtAuthenticator(this.apiToken);
@@ -232,6 +234,7 @@ namespace QCenterApiClient
             bool ret = false;
             try
             {
+                ErrorMessage = null;
                 if (AutorizzazioneScaduta) { if (!RichiedoAutorizzazioneApi(ver)) throw new Exception("Errore nella richiesta di autorizzazione alle API Quaderno Elettronico!"); }
 
                 client.Authenticator = new JwtAuthenticator(this.apiToken);
@@ -261,6 +264,7 @@ namespace QCenterApiClient
             bool ret = false;
             try
             {
+                ErrorMessage = null;
                 if (AutorizzazioneScaduta) { if (!RichiedoAutorizzazioneApi(ver)) throw new Exception("Errore nella richiesta di autorizzazione alle API Quaderno Elettronico!"); }
 
                 client.Authenticator = new JwtAuthenticator(this.apiToken);
@@ -293,6 +297,7 @@ namespace QCenterApiClient
         {
             try
             {
+                ErrorMessage = null;
                 if (AutorizzazioneScaduta) { if (!RichiedoAutorizzazioneApi(ver)) throw new Exception("Errore nella richiesta di autorizzazione alle API Quaderno Elettronico!"); }
 
                 client.Authenticator = new JwtAuthenticator(this.apiToken);
@@ -321,6 +326,7 @@ namespace QCenterApiClient
             bool ret = false;
             try
             {
+                ErrorMessage = null;
                 if (AutorizzazioneScaduta) { if (!RichiedoAutorizzazioneApi(ver)) throw new Exception("Errore nella richiesta di autorizzazione alle API Quaderno Elettronico!"); }
 
                 client.Authenticator = new JwtAuthenticator(this.apiToken);
@@ -350,6 +356,7 @@ namespace QCenterApiClient
             bool ret = false;
             try
             {
+                ErrorMessage = null;
                 if (AutorizzazioneScaduta) { if (!RichiedoAutorizzazioneApi(ver)) throw new Exception("Errore nella richiesta di autorizzazione alle API Quaderno Elettronico!"); }
 
                 client.Authenticator = new JwtAuthenticator(this.apiToken);
@@ -385,6 +392,7 @@ namespace QCenterApiClient
             List<Dispositivi> ret = new List<Dispositivi>();
             try
             {
+                ErrorMessage = null;
                 if (AutorizzazioneScaduta) { if (!RichiedoAutorizzazioneApi(ver)) throw new Exception("Errore nella richiesta di autorizzazione alle API Quaderno Elettronico!"); }
 
                 client.Authenticator = new JwtAuthenticator(this.apiToken);
@@ -418,6 +426,7 @@ namespace QCenterApiClient
             string ret = "";
             try
             {
+                ErrorMessage = null;
                 if (AutorizzazioneScaduta) { if (!RichiedoAutorizzazioneApi(ver)) throw new Exception("Errore nella richiesta di autorizzazione alle API Quaderno Elettronico!"); }
 
                 client.Authenticator = new JwtAuthenticator(this.apiToken);
@@ -458,6 +467,7 @@ namespace QCenterApiClient
             bool ret = false;
             try
             {
+                ErrorMessage = null;
                 if (AutorizzazioneScaduta) { if (!RichiedoAutorizzazioneApi(ver)) throw new Exception("Errore nella richiesta di autorizzazione alle API Quaderno Elettronico!"); }
 
                 client.Authenticator = new JwtAuthenticator(this.apiToken);
@@ -503,6 +513,7 @@ namespace QCenterApiClient
             List<Modelli.DocumentoLabConFile> ret = new List<DocumentoLabConFile>();
             try
             {
+                ErrorMessage = null;
                 if (AutorizzazioneScaduta) { if (!RichiedoAutorizzazioneApi(ver)) throw new Exception("Errore nella richiesta di autorizzazione alle API Quaderno Elettronico!"); }
 
                 client.Authenticator = new JwtAuthenticator(this.apiToken);
@@ -539,6 +550,7 @@ namespace QCenterApiClient
             SessioneLab ret = null;
             try
             {
+                ErrorMessage = null;
                 if (AutorizzazioneScaduta) { if (!RichiedoAutorizzazioneApi(ver)) throw new Exception("Errore nella richiesta di autorizzazione alle API Quaderno Elettronico!"); }
 
                 client.Authenticator = new JwtAuthenticator(this.apiToken);
@@ -570,6 +582,7 @@ namespace QCenterApiClient
             bool ret = false;
             try
             {
+                ErrorMessage = null;
                 if (AutorizzazioneScaduta) { if (!RichiedoAutorizzazioneApi(ver)) throw new Exception("Errore nella richiesta di autorizzazione alle API Quaderno Elettronico!"); }
 
                 client.Authenticator = new JwtAuthenticator(this.apiToken);
@@ -602,6 +615,7 @@ namespace QCenterApiClient
         {
             try
             {
+                ErrorMessage = null;
                 if (AutorizzazioneScaduta) { if (!RichiedoAutorizzazioneApi(ver)) throw new Exception("Errore nella richiesta di autorizzazione alle API Quaderno Elettronico!"); }
 
                 client.Authenticator = new JwtAuthenticator(this.apiToken);

@@ -26,5 +26,10 @@ namespace AlriNex
             }
 
         }
+
+        private void btnQrcode_Click(object sender, RoutedEventArgs e)
+        {
+            new QRCode { Owner = this }.ShowDialog();
+        }
     }
 }

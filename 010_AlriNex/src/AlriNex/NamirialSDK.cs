@@ -40,6 +40,8 @@ namespace AlriNex
 
                 //inizio caricamento namirial sdk
                 _fcxcore = new fcx.fcxCore();
+                _fcxcore.OnGetSpecimenBitmap += _fcxcore_OnGetSpecimenBitmap;
+                _fcxcore.OnGetSignatureBackground += _fcxcore_OnGetSignatureBackground;
                 _fcxsetting = new fcx.fcxSetting();
                 // prendendo il primo valore possiamo ipotizzare di prelevare il nome della tavoletta %uidler%_%model%_%unicodeserialnumber%
                 // dove model e unicodeserialnumber potrebbero variare ma non %uidler%

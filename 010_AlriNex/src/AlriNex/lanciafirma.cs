@@ -117,9 +117,8 @@ namespace AlriNex
                 if (App.config.RDP)
                 {
                     SignatureForm signDlg = new SignatureForm(!App.config.RemoteFX, true, App.config.com, (uint)App.config.baud, percorsoPng);
-                    signDlg.ShowDialog();
+                    firmaok = signDlg.ShowDialog() == System.Windows.Forms.DialogResult.OK;
                     signDlg.Dispose();
-                    firmaok = true;
                 }
                 else
                 {
