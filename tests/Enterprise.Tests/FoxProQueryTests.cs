@@ -47,6 +47,18 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void Riga_cancellata_solo_in_SelectAll()
+        {
+            string file = Persone();
+            byte[] dbf = File.ReadAllBytes(file);
+            dbf[dbf[8] | dbf[9] << 8] = (byte)'*';   // la prima riga marcata cancellata
+            File.WriteAllBytes(file, dbf);
+
+            Assert.Equal(2, Query.SelectAll(file).Rows.Count);
+            Assert.Equal(new[] { 40m }, Query.SelectCampi(file, new[] { "eta" }).Rows.Cast<DataRow>().Select(r => (decimal)r[0]));
+        }
+
+        [Fact]
         public void Update_per_campi_identita_e_per_condizione()
         {
             string file = Persone();
