@@ -99,7 +99,7 @@ namespace AlriNex
         private void Penna(bool premuta, ushort x, ushort y)
         {
             var p = new PointF(x * capacita.screenWidth / (float)capacita.tabletMaxX, y * capacita.screenHeight / (float)capacita.tabletMaxY);
-            int pulsante = Array.FindIndex(Pulsanti, n => RettangoloPulsante(Array.IndexOf(Pulsanti, n)).Contains(Point.Round(p)));
+            int pulsante = Enumerable.Range(0, Pulsanti.Length).Where(i => RettangoloPulsante(i).Contains(Point.Round(p))).DefaultIfEmpty(-1).First();
             if (premuta && pulsante >= 0 && tratto == null)
             {
                 Pulsante(Pulsanti[pulsante]);
