@@ -5,6 +5,9 @@ using System.Windows.Forms;
 using GraphoSignVisual;
 using Xunit;
 
+// libgdiplus (pango/fontconfig) non regge il disegno da più thread insieme: i test girano uno alla volta.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Enterprise.Tests
 {
     public class GraphoSignVisualTests
