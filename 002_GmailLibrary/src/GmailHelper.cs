@@ -60,7 +60,7 @@ namespace GmailLibrary
         #endregion
 
         /// <summary>
-        /// Interactive sign-in. Errors are only logged, so credential keeps its previous value.
+        /// Interactive sign-in. Errors are logged and set t false; credential keeps its previous value.
         /// </summary>
         private void inizi()
         {
@@ -79,6 +79,8 @@ namespace GmailLibrary
             }
             catch (Exception e)
             {
+                // Accesso fallito o annullato: CollegaAccount risponde "lol"
+                t = false;
                 File.AppendAllText(debugFile, "inizi: " + e.Message);
             }
         }
@@ -239,7 +241,9 @@ namespace GmailLibrary
             multiCont.Add(bodybuild.ToMessageBody());
             build.Body = multiCont;
 
-            // The Gmail API expects the whole RFC 2822 message as base64url in Raw.
+            // The Gmail API expects the whole RFC 2822 message as base64url in Raw. ToString() gives
+            // 8-bit bytes as Latin-1 characters, so the message is first prepared for 7-bit transport.
+            build.Prepare(EncodingConstraint.SevenBit);
             var message = new Message { Raw = HelperMethods.Encode(build.ToString()) };
 
             // "me" stands for the authorized account.

@@ -6,7 +6,8 @@ namespace GraphoSignVisual
 {
     /// <summary>
     /// Finestra di firma: mostra il documento da firmare e dove andra' il PDF. Firma chiama
-    /// getSignature con le opzioni di Program e chiude; Annulla chiude senza firmare.
+    /// getSignature con le opzioni di Program e chiude con il codice di 007 (0 firmato, 1 errore);
+    /// Annulla chiude senza firmare con 2, come un annullo sul pad.
     /// </summary>
     public class GraphoSignForm : Form
     {
@@ -32,10 +33,10 @@ namespace GraphoSignVisual
 
             firma.Click += (s, e) =>
             {
-                SigLib.Signature.getSignature(Program.sourcePath, Program.sourceFileName, Program.tagName, Program.tagValue, Program.destPath, Program.destFileName, Program.author, Program.title, Program.pageSize, Program.delSource);
+                Environment.ExitCode = SigLib.Signature.getSignature(Program.sourcePath, Program.sourceFileName, Program.tagName, Program.tagValue, Program.destPath, Program.destFileName, Program.author, Program.title, Program.pageSize, Program.delSource) == 0 ? 0 : 1;
                 Close();
             };
-            annulla.Click += (s, e) => Close();
+            annulla.Click += (s, e) => { Environment.ExitCode = 2; Close(); };
         }
     }
 

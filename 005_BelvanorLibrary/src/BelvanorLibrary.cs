@@ -425,7 +425,7 @@ namespace BelvanorLibrary
             try
             {
                 string location = Assembly.GetExecutingAssembly().Location;
-                string percorso = location.Substring(0, location.LastIndexOf("\\")) + "\\LOGCHIE.PIX";
+                string percorso = Path.Combine(Path.GetDirectoryName(location), "LOGCHIE.PIX");
                 if (File.Exists(percorso))
                 {
                     string testo = "";

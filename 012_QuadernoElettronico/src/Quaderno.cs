@@ -52,13 +52,14 @@ namespace QuadernoElettronico
                     Percorsi.RETE = new Percorso_Istanza(confr.Percorso_Rete + cartella_finale);
                     Percorsi.LOCALE = new Percorso_Istanza(RootDirectory);
                     break;
-                // Semi-server and support copies set only RETE; LOCALE is not assigned for them.
+                // Semi-server and support copies set only RETE; LOCALE is not assigned for them. A
+                // support copy has no CONFIG, so RETE is set only when a support path is known.
                 case TipoQuaderno.SemiServer:
                     Percorsi.RETE = new Percorso_Istanza(confr.Percorso_Mappatura);                    
                     break;
                 case TipoQuaderno.Supp:
                     var s = Config.GetFile<Confrete>().Percorso_Supp;
-                    Percorsi.RETE = new Percorso_Istanza(s);
+                    if (!String.IsNullOrEmpty(s)) Percorsi.RETE = new Percorso_Istanza(s);
                     break;
                 default:
                     break;

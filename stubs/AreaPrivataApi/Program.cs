@@ -3,8 +3,11 @@
 // QEApiClient call, in the shapes of their Modelli classes. Routes are read after ".../v1/", so
 // both "<url>/v1/firma/..." and "<url>/Areaprivata/Api/v1/Aggiornamenti/..." reach them.
 // Documents, their state, devices and lab sessions live in memory; files in the folder given:
-//   uploaded PDFs and the signature images that the signing device leaves there ("<file>-N.png"),
-//   update zips as <folder>/<exe>/<version>.zip.
+//   uploaded PDFs and the signature images that the signing device leaves there ("<file>-N.png",
+//   N from 0, one a signer), update zips as <folder>/<exe>/<version>.zip, and utenti.txt, the
+//   "user:password" pairs (one a line) that login accepts.
+// firma/pronto answers 200 only once every signer's image is there and the document is still open;
+// a device is registered when the phone opens the link of generalinkaccesso (GET /collega/<code>).
 // Uso: AreaPrivataApi.exe <porta> <cartella>
 using System;
 using System.Collections.Generic;
@@ -38,6 +41,7 @@ namespace AreaPrivataApi
         readonly HashSet<string> token = new HashSet<string>();
         readonly Dictionary<string, Documento> documenti = new Dictionary<string, Documento>();
         readonly Dictionary<int, List<Dispositivi>> dispositivi = new Dictionary<int, List<Dispositivi>>();
+        readonly Dictionary<string, Tuple<int, string>> inAttesa = new Dictionary<string, Tuple<int, string>>();
         readonly Dictionary<string, Sessione> sessioni = new Dictionary<string, Sessione>();
         readonly Random caso = new Random();
 
@@ -90,10 +94,20 @@ namespace AreaPrivataApi
                 byte[] corpo;
                 using (var ms = new MemoryStream()) { ctx.Request.InputStream.CopyTo(ms); corpo = ms.ToArray(); }
 
+                if (path.StartsWith("/collega/"))
+                {
+                    // Il telefono apre il link del QR: il dispositivo in attesa e' registrato
+                    if (!inAttesa.TryGetValue(path.Substring(9), out var attesa)) { Esito(res, 404); return; }
+                    inAttesa.Remove(path.Substring(9));
+                    DispositiviDi(attesa.Item1).Add(new Dispositivi { Id = Guid.NewGuid().ToString(), Modello = attesa.Item2, PrimoAccesso = DateTime.Now, UltimoAccesso = DateTime.Now });
+                    Esito(res, 200);
+                    return;
+                }
                 if (rotta == "servizi/autorizza")
                 {
                     var login = Json(corpo);
-                    if (string.IsNullOrEmpty((string)login["Username"]) || string.IsNullOrEmpty((string)login["Password"])) { Esito(res, 401); return; }
+                    string utenti = Path.Combine(cartella, "utenti.txt");
+                    if (!File.Exists(utenti) || !File.ReadAllLines(utenti).Contains(login["Username"] + ":" + login["Password"])) { Esito(res, 401); return; }
                     string t = Guid.NewGuid().ToString("N");
                     token.Add(t);
                     Scrivi(res, new AuthToken { Token = t, Expiration = DateTime.Now.AddHours(1) });
@@ -107,15 +121,13 @@ namespace AreaPrivataApi
                     case "firma/getguid":
                     case "firma/generalinkaccesso":
                     {
+                        // Un modello registrato ha il suo Guid; per uno nuovo il link, in attesa che il telefono lo apra
                         int licenza = int.Parse(q["licenza"]);
-                        if (!dispositivi.ContainsKey(licenza)) dispositivi[licenza] = new List<Dispositivi>();
-                        var d = rotta == "firma/getguid" ? dispositivi[licenza].FirstOrDefault(x => x.Modello == q["modello"]) : null;
-                        if (d == null)
-                        {
-                            d = new Dispositivi { Id = Guid.NewGuid().ToString(), Modello = q["modello"], PrimoAccesso = DateTime.Now, UltimoAccesso = DateTime.Now };
-                            dispositivi[licenza].Add(d);
-                        }
-                        Scrivi(res, new Accesso { Guid = d.Id, Link = "http://127.0.0.1:" + ctx.Request.Url.Port + "/firma/" + d.Id });
+                        var d = DispositiviDi(licenza).FirstOrDefault(x => x.Modello == q["modello"]);
+                        if (d != null || rotta == "firma/getguid") { Scrivi(res, new Accesso { Guid = d?.Id ?? "" }); return; }
+                        string codice = Guid.NewGuid().ToString("N");
+                        inAttesa[codice] = Tuple.Create(licenza, q["modello"]);
+                        Scrivi(res, new Accesso { Guid = "", Link = "http://127.0.0.1:" + ctx.Request.Url.Port + "/collega/" + codice });
                         return;
                     }
                     case "firma/listadispositivi":
@@ -137,7 +149,7 @@ namespace AreaPrivataApi
                             Titolo = Valore(parti, "Titolo"), Motivo = Valore(parti, "Motivo"), Posizioni = Valore(parti, "Posizioni"),
                             Nominativi = Valore(parti, "Nominativi"), Guid = Valore(parti, "Guid")
                         };
-                        File.WriteAllBytes(Path.Combine(cartella, Path.GetFileName(doc.NomeFile)), file);
+                        File.WriteAllBytes(Path.Combine(cartella, Nome(doc.NomeFile)), file);
                         documenti[Chiave(doc)] = new Documento { Dati = doc };
                         Esito(res, 200);
                         return;
@@ -148,12 +160,20 @@ namespace AreaPrivataApi
                     {
                         var doc = JsonConvert.DeserializeObject<QCenterApiClient.Modelli.Documento>(Encoding.UTF8.GetString(corpo));
                         if (!documenti.TryGetValue(Chiave(doc), out var d)) { Esito(res, 404); return; }
+                        if (rotta == "firma/pronto")
+                        {
+                            // Firmato quando c'e' l'immagine di ogni firmatario ("<file>-0.png", ...) e non e' chiuso
+                            int firmatari = (d.Dati.Nominativi ?? "").Split(';').Length;
+                            bool pronto = d.Stato == "caricato" && Enumerable.Range(0, firmatari).All(i => File.Exists(Path.Combine(cartella, Nome(d.Dati.NomeFile) + "-" + i + ".png")));
+                            Esito(res, pronto ? 200 : 404);
+                            return;
+                        }
                         d.Stato = rotta.Substring(6);
                         Esito(res, 200);
                         return;
                     }
                     case "firma/scarica":
-                        FileDa(res, JsonConvert.DeserializeObject<QCenterApiClient.Modelli.Documento>(Encoding.UTF8.GetString(corpo)).NomeFile);
+                        FileDa(res, Path.Combine(cartella, Nome(JsonConvert.DeserializeObject<QCenterApiClient.Modelli.Documento>(Encoding.UTF8.GetString(corpo)).NomeFile)));
                         return;
                     case "firmalab/creasessione":
                     {
@@ -180,7 +200,7 @@ namespace AreaPrivataApi
                             if (file == null) { Esito(res, 400); return; }
                             var doc = new DocumentoLabConFile
                             {
-                                SessioneId = s.Id, Lavoro = Valore(parti, "Titolo"), NomeFile = Path.GetFileName(nome), Titolo = Valore(parti, "Titolo"),
+                                SessioneId = s.Id, Lavoro = Valore(parti, "Titolo"), NomeFile = Nome(nome), Titolo = Valore(parti, "Titolo"),
                                 Dispositivo = Valore(parti, "Dispositivo"), Paziente = Valore(parti, "Paziente"), Mittente = Valore(parti, "Mittente"),
                                 Destinatario = Valore(parti, "Destinatario"), Posizioni = Valore(parti, "Posizioni"), DataCarico = DateTime.Now
                             };
@@ -207,7 +227,7 @@ namespace AreaPrivataApi
                             return;
                         }
                         case "firmalab/scarica":
-                            FileDa(res, JsonConvert.DeserializeObject<DocumentoLab>(Encoding.UTF8.GetString(corpo)).NomeFile);
+                            FileDa(res, Path.Combine(cartella, Nome(JsonConvert.DeserializeObject<DocumentoLab>(Encoding.UTF8.GetString(corpo)).NomeFile)));
                             return;
                     }
                 }
@@ -241,15 +261,19 @@ namespace AreaPrivataApi
             return Directory.GetFiles(dir, "*.zip").Select(f => Version.TryParse(Path.GetFileNameWithoutExtension(f), out var v) ? v : null).Where(v => v != null).ToList();
         }
 
+        List<Dispositivi> DispositiviDi(int licenza) => dispositivi.TryGetValue(licenza, out var l) ? l : dispositivi[licenza] = new List<Dispositivi>();
+
+        /// <summary>Il solo nome del file, senza cartelle (separate da / o da \).</summary>
+        static string Nome(string percorso) => (percorso ?? "").Substring((percorso ?? "").LastIndexOfAny(new[] { '/', '\\' }) + 1);
+
         static string Chiave(QCenterApiClient.Modelli.Documento d) => d.Licenza + "|" + d.Codpaz + "|" + d.NomeFile;
 
         static string Valore(Dictionary<string, string> parti, string nome) => parti.TryGetValue(nome, out var v) ? v : null;
 
         static JObject Json(byte[] corpo) => JObject.Parse(Encoding.UTF8.GetString(corpo));
 
-        void FileDa(HttpListenerResponse res, string nome)
+        static void FileDa(HttpListenerResponse res, string file)
         {
-            string file = Path.IsPathRooted(nome ?? "") ? nome : Path.Combine(cartella, Path.GetFileName(nome ?? ""));
             if (!File.Exists(file)) { Esito(res, 404); return; }
             byte[] b = File.ReadAllBytes(file);
             res.ContentType = "application/octet-stream";

@@ -1,7 +1,8 @@
 // Stand-in for SelectPdf's HtmlToPdf (a commercial library that no registry serves): ConvertUrl
 // renders the page, with the images beside it, through Debian's wkhtmltopdf at the page size and
 // margins of the Options; Save writes the PDF with Author, Title and CreationDate set through
-// iTextSharp (a served PDF package). Only the members that 013 calls.
+// iTextSharp (a served PDF package), then deletes wkhtmltopdf's temporary PDF. Only the members
+// that 013 calls.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -82,6 +83,7 @@ namespace SelectPdf
                 stamper.Close();
             }
             reader.Close();
+            File.Delete(file);
         }
     }
 }

@@ -718,7 +718,8 @@ SQLRETURN SQL_API SQLDriverConnect(SQLHDBC h, SQLHWND w, SQLCHAR *in, SQLSMALLIN
     char v[4096]; connkey(c->connstr, "SourceDB", v, sizeof v);
     for (char *p = v; *p; p++) if (*p == '\\') *p = '/';
     size_t n = strlen(v); while (n > 1 && v[n - 1] == '/') v[--n] = 0;
-    if (!isdir(v)) { char *sl = strrchr(v, '/'); if (sl) *sl = 0; }      /* SourceDB that still names the table file */
+    char *sl = strrchr(v, '/'), *dot = strrchr(v, '.');                 /* SourceDB that still names the table file */
+    if (!isdir(v) && sl && dot > sl && !strcasecmp(dot, ".dbf")) *sl = 0;  /* any other missing path is refused */
     if (!*v || !isdir(v)) return fail(c, "08001", "Invalid path or file name: '%s'.", v);
     snprintf(c->folder, sizeof c->folder, "%s", v);
     connkey(c->connstr, "DELETED", v, sizeof v);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.IO;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
@@ -16,6 +17,9 @@ namespace Enterprise.Tests
         public void Controllo_ospitato_solleva_Nuovo_Numero_dai_datagrammi()
         {
             var numeri = new BlockingCollection<string>();
+            // Con LOGCHIE.PIX accanto alla dll ogni numero vi e' annotato
+            string log = Path.Combine(Path.GetDirectoryName(typeof(BelvanorLibrary.BelvanorLibrary).Assembly.Location), "LOGCHIE.PIX");
+            File.WriteAllText(log, "");
             using (var form = new Form())
             {
                 var controllo = new BelvanorLibrary.BelvanorLibrary();
@@ -34,6 +38,8 @@ namespace Enterprise.Tests
                 }
                 controllo.Dispose();
             }
+            Assert.Contains("Nuovo Numero : 0612345678", File.ReadAllText(log));
+            File.Delete(log);
         }
 
         [Fact]

@@ -30,6 +30,8 @@ namespace Enterprise.Tests
             string file = dir + "persone.dbf";
             Query.Insert_Query(file, "Rossi,12.5");
             Query.Insert_Query(file, "Bianchi,40");
+            // In una cartella che non c'e' la tabella non si crea, e quella omonima qui resta
+            Assert.Throws<Exception>(() => Query.DataTableIntoDBF(dir + "nonesiste/", "persone", dt));
             return file;
         }
 

@@ -65,13 +65,17 @@ namespace Enterprise.Tests
             Environment.CurrentDirectory = dir;
             try
             {
+                // Senza token l'accesso da browser non si compie qui: CollegaAccount risponde "lol"
+                Directory.CreateDirectory("temp");
+                var senzaToken = Task.Run(() => new GmailHelper().CollegaAccount());
+                Assert.True(senzaToken.Wait(60000), "accesso da browser in attesa");
+                Assert.Equal("lol", senzaToken.Result);
                 TokenSalvato();
                 var gmail = new GmailHelper();
-                // Senza token CollegaAccount aspetterebbe l'accesso da browser
                 var collega = Task.Run(() => gmail.CollegaAccount());
                 Assert.True(collega.Wait(60000), "token salvato non trovato");
                 Assert.Equal("0", collega.Result);
-                Assert.Equal("0", gmail.Invia("a@esempio.it;b@esempio.it", "studio@esempio.it", "Promemoria", "<p>Ciao</p><img src=\"data:image/png;base64," + Png + "\" />", allegato + ";" + Path.Combine(dir, "manca.pdf")));
+                Assert.Equal("0", gmail.Invia("a@esempio.it;b@esempio.it", "studio@esempio.it", "Promemoria", "<p>Ciao, a giovedì</p><img src=\"data:image/png;base64," + Png + "\" />", allegato + ";" + Path.Combine(dir, "manca.pdf")));
             }
             finally
             {
@@ -88,6 +92,7 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "referto.txt" }, msg.Attachments.Select(a => ((MimePart)a).FileName));
             var immagine = msg.BodyParts.OfType<MimePart>().Single(p => p.ContentType.MediaType == "image");
             Assert.Contains("cid:" + immagine.ContentId, msg.HtmlBody);
+            Assert.Contains("Ciao, a giovedì", msg.HtmlBody);
         }
     }
 }

@@ -18,7 +18,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void Finestra_orizzontale_Firma_scrive_il_PDF_Annulla_niente()
+        public void Finestra_orizzontale_Firma_scrive_il_PDF_Annulla_niente_codici_di_uscita()
         {
             string dir = GraphoSignTests.Cartella("10,50 30,20 50,60 70,25\n");
             Environment.SetEnvironmentVariable("WACOM_TRATTI", Path.Combine(dir, "tratti.txt"));
@@ -33,6 +33,7 @@ namespace Enterprise.Tests
                 Premi(f, "Annulla");
                 Assert.False(f.Visible);
             }
+            Assert.Equal(2, Environment.ExitCode);
             Program.destFileName = "firmato.pdf";
             using (var f = new GraphoSignFormHorizontal())
             {
@@ -40,7 +41,20 @@ namespace Enterprise.Tests
                 Assert.True(f.Width > f.Height);
                 Premi(f, "Firma");
             }
+            Assert.Equal(0, Environment.ExitCode);
+            // Un segnaposto con width:abc: la firma fallisce e, come per 007, il codice e' 1
+            File.WriteAllText(Path.Combine(dir, "rotto.html"), GraphoSignTests.Html.Replace("width:300px", "width:abc"));
+            Program.sourceFileName = "rotto.html";
+            Program.destFileName = "rotto.pdf";
+            using (var f = new GraphoSignFormHorizontal())
+            {
+                f.Show();
+                Premi(f, "Firma");
+            }
+            Assert.Equal(1, Environment.ExitCode);
+            Environment.ExitCode = 0;
 
+            Assert.False(File.Exists(Path.Combine(dir, "rotto.pdf")));
             Assert.False(File.Exists(Path.Combine(dir, "annullato.pdf")));
             Assert.True(File.Exists(Path.Combine(dir, "firmato.pdf")));
         }

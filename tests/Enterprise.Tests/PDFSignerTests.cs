@@ -62,7 +62,7 @@ namespace Enterprise.Tests
             string png = "firma_" + Guid.NewGuid().ToString("N") + ".png";
             using (var bmp = new System.Drawing.Bitmap(300, 100))
                 bmp.Save(Path.Combine(Path.GetDirectoryName(typeof(PDFSigner).Assembly.Location), png), System.Drawing.Imaging.ImageFormat.Png);
-            string primo = Path.Combine(dir, "primo.pdf"), secondo = Path.Combine(dir, "secondo.pdf");
+            string primo = Path.Combine(dir, "primo.pdf"), secondo = Path.Combine(dir, "secondo.pdf"), terzo = Path.Combine(dir, "terzo.pdf");
 
             new PDFSigner(Pdf(), primo, cert).Sign("Consenso", "Quaderno Elettronico", "", false, null);
             new PDFSigner(primo, secondo, cert).Sign("Consenso", "Mario Rossi", "", true,
@@ -76,7 +76,13 @@ namespace Enterprise.Tests
             var posizione = campi.GetFieldPositions(firme[1]);
             Assert.Equal(2, (int)posizione[0]);
             Assert.Equal(new[] { 100f, 842f - 700f, 400f, 842f - 600f }, posizione.Skip(1).Take(4).ToArray());
-            Assert.Contains(Enumerable.Range(1, reader.XrefSize - 1).Select(i => reader.GetPdfObject(i)).OfType<PrStream>(), s => PdfName.Image.Equals(s.Get(PdfName.Subtype)));
+            var flussi = Enumerable.Range(1, reader.XrefSize - 1).Select(i => reader.GetPdfObject(i)).OfType<PrStream>().ToList();
+            Assert.Contains(flussi, s => PdfName.Image.Equals(s.Get(PdfName.Subtype)));
+            Assert.DoesNotContain(flussi.Where(s => !PdfName.Image.Equals(s.Get(PdfName.Subtype))), s => System.Text.Encoding.ASCII.GetString(PdfReader.GetStreamBytes(s)).Contains("Signature Not Verified"));
+
+            // Senza l'immagine della firma non resta un PDF vuoto
+            Assert.ThrowsAny<Exception>(() => new PDFSigner(primo, terzo, cert).Sign("Consenso", "Mario Rossi", "", true, new PosizioneFirma { pagina = 1, fileNamePng = "manca.png" }));
+            Assert.False(File.Exists(terzo));
         }
 
         [Fact]

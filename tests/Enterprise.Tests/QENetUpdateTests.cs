@@ -14,6 +14,7 @@ namespace Enterprise.Tests
             Directory.CreateDirectory(Path.Combine(cartella, "cloudbck.exe"));
             File.WriteAllText(Path.Combine(cartella, "cloudbck.exe", "2.10.0.zip"), "zip");
             File.WriteAllText(Path.Combine(cartella, "cloudbck.exe", "2.9.3.zip"), "zip");
+            File.WriteAllText(Path.Combine(cartella, "utenti.txt"), "apiqeaggiornamenti:API_PASSWORD_PLACEHOLDER\n");
             int porta = GmailTests.PortaLibera();
             var server = new AreaPrivataApi.Server(porta, cartella);
             server.Avvia();

@@ -50,7 +50,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void Quaderno_con_mappatura_in_Confrete_e_Client()
+        public void Quaderno_con_mappatura_in_Confrete_e_Client_senza_CONFIG_Supp()
         {
             string root = Installazione("/mnt/rete/QE/WINDENT\n/mnt/server/\n\n");
 
@@ -58,6 +58,13 @@ namespace Enterprise.Tests
 
             Assert.Equal(TipoQuaderno.Client, q.TipoDiQuaderno);
             Assert.Equal(root, q.Percorsi.LOCALE.Dati.Percorso.Replace(Path.DirectorySeparatorChar + "DATI", ""));
+
+            string supp = Path.Combine(Path.GetTempPath(), "qe_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(supp);
+            File.WriteAllText(Path.Combine(supp, "guida.dbf"), "");
+            var s = new Quaderno(supp);
+            Assert.Equal(TipoQuaderno.Supp, s.TipoDiQuaderno);
+            Assert.Null(s.Percorsi.RETE);
         }
 
         [Fact]

@@ -183,6 +183,7 @@ namespace AlriNex
             BitmapImage result = new BitmapImage();
             result.BeginInit();
             var stream = ImageUtils.GetStreamFromByteArray(b);
+            stream.Position = 0;
             result.StreamSource = stream;
             result.EndInit();
             return result;

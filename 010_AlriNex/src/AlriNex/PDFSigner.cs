@@ -24,6 +24,13 @@ namespace AlriNex
 
         public void Sign(string reason, string contact, string location, bool visible, PosizioneFirma posizione)
         {
+            // L'immagine si legge prima di creare pdfOut: se manca non resta un file vuoto
+            Image immagine = null;
+            if (visible)
+            {
+                string cartella = Path.GetDirectoryName(typeof(PDFSigner).Assembly.Location);
+                immagine = Image.GetInstance(File.ReadAllBytes(posizione.isTimbro ? Path.Combine(cartella, "CONFIG", posizione.fileNamePng) : Path.Combine(cartella, posizione.fileNamePng)));
+            }
             var reader = new PdfReader(pdfIn);
             using (var fs = new FileStream(pdfOut, FileMode.Create, FileAccess.Write))
             {
@@ -37,10 +44,10 @@ namespace AlriNex
 
                 if (visible)
                 {
-                    string cartella = Path.GetDirectoryName(typeof(PDFSigner).Assembly.Location);
-                    string png = posizione.isTimbro ? Path.Combine(cartella, "CONFIG", posizione.fileNamePng) : Path.Combine(cartella, posizione.fileNamePng);
-                    // L'immagine fa da sfondo all'aspetto della firma, senza testo
-                    sap.Image = Image.GetInstance(File.ReadAllBytes(png));
+                    // L'immagine fa da sfondo all'aspetto della firma, senza testo; i livelli di Acrobat 6
+                    // non aggiungono il testo "Signature Not Verified" dei livelli vecchi
+                    sap.Acro6Layers = true;
+                    sap.Image = immagine;
                     sap.ImageScale = 0;
                     sap.Layer2Text = "";
                     // Le posizioni si misurano dall'alto della pagina, il PDF dal basso
