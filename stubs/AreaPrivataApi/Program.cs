@@ -97,8 +97,9 @@ namespace AreaPrivataApi
                 if (path.StartsWith("/collega/"))
                 {
                     // Il telefono apre il link del QR: il dispositivo in attesa e' registrato
-                    if (!inAttesa.TryGetValue(path.Substring(9), out var attesa)) { Esito(res, 404); return; }
-                    inAttesa.Remove(path.Substring(9));
+                    string codice = path.Substring(9);
+                    if (!inAttesa.TryGetValue(codice, out var attesa)) { Esito(res, 404); return; }
+                    inAttesa.Remove(codice);
                     DispositiviDi(attesa.Item1).Add(new Dispositivi { Id = Guid.NewGuid().ToString(), Modello = attesa.Item2, PrimoAccesso = DateTime.Now, UltimoAccesso = DateTime.Now });
                     Esito(res, 200);
                     return;
