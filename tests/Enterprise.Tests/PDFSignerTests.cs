@@ -80,6 +80,14 @@ namespace Enterprise.Tests
             Assert.Contains(flussi, s => PdfName.Image.Equals(s.Get(PdfName.Subtype)));
             Assert.DoesNotContain(flussi.Where(s => !PdfName.Image.Equals(s.Get(PdfName.Subtype))), s => System.Text.Encoding.ASCII.GetString(PdfReader.GetStreamBytes(s)).Contains("Signature Not Verified"));
 
+            // Il visualizzatore alternativo mostra le due pagine e non lascia la cartella temporanea
+            Func<int> cartelle = () => Directory.GetDirectories(Path.GetTempPath(), "pdfviewer_*").Length;
+            int prima = cartelle();
+            var viewer = new PdfViewer { Width = 600 };
+            viewer.PdfFilePath = secondo + "#toolbar=0";
+            Assert.Equal(2, viewer.Controls[0].Controls.OfType<System.Windows.Forms.PictureBox>().Count());
+            Assert.Equal(prima, cartelle());
+
             // Senza l'immagine della firma non resta un PDF vuoto
             Assert.ThrowsAny<Exception>(() => new PDFSigner(primo, terzo, cert).Sign("Consenso", "Mario Rossi", "", true, new PosizioneFirma { pagina = 1, fileNamePng = "manca.png" }));
             Assert.False(File.Exists(terzo));

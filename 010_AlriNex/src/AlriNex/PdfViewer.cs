@@ -44,10 +44,11 @@ namespace AlriNex
                 string png = Path.Combine(cartella, p + ".png");
                 GhostscriptWrapper.GeneratePageThumb(pdf, png, p, 96, 96);
                 Image immagine;
-                using (var fs = File.OpenRead(png)) immagine = Image.FromStream(fs);
+                using (var fs = File.OpenRead(png)) using (var letta = Image.FromStream(fs)) immagine = new Bitmap(letta);
                 int larghezza = Math.Max(100, Width - SystemInformation.VerticalScrollBarWidth - 10);
                 pagine.Controls.Add(new PictureBox { Image = immagine, SizeMode = PictureBoxSizeMode.Zoom, Width = larghezza, Height = immagine.Height * larghezza / immagine.Width });
             }
+            Directory.Delete(cartella, true);
         }
     }
 }
