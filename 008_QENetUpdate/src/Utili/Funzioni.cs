@@ -45,7 +45,8 @@ namespace QENetUpdate.Utili
                 args[0] = Pixel.CalcolaCodiceSblocco(Pixel.ProgDisponibili[App.tipoCodiceSblocco]);
             }
 
-            Process.Start(App.exeToStart, String.Join(" ", args));
+            // Un argomento con spazi (un percorso) va tra virgolette, o arriva diviso in più argomenti
+            Process.Start(App.exeToStart, String.Join(" ", args.Select(a => a.Contains(" ") ? "\"" + a + "\"" : a)));
         }
 
         #region Controllo NET
@@ -111,7 +112,7 @@ namespace QENetUpdate.Utili
             // Opens the registry key for the .NET Framework entry.
             using (RegistryKey ndpKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32).OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full\"))
             {
-                product = Convert.ToInt32(ndpKey.GetValue("Release"));
+                product = Convert.ToInt32(ndpKey?.GetValue("Release"));
             }
 
             return product;
@@ -137,7 +138,7 @@ namespace QENetUpdate.Utili
         {
             try
             {
-                Process p = new Process();
+                using Process p = new Process();
                 // Redirect the output stream of the child process.
                 p.StartInfo.UseShellExecute = false;
                 p.StartInfo.RedirectStandardOutput = true;
@@ -218,11 +219,13 @@ namespace QENetUpdate.Utili
             ProgressChangedEventArgs args = new ProgressChangedEventArgs(0, null);
 
             string path;
-            int totfiles = Directory.GetFiles(dirOrigine, "*.*", SearchOption.AllDirectories).Count() - 2; //Tolgo eseguibile
+            //Tolgo eseguibile e database
+            var daCopiare = Directory.GetFiles(dirOrigine, "*.*", SearchOption.AllDirectories).Where(x => !Path.GetFileName(x).StartsWith("netstart") && !Path.GetExtension(x).EndsWith(".db")).ToList();
+            int totfiles = daCopiare.Count;
             int totcopiati = 0;
             int percentuale = 0;
 
-            foreach (string file in Directory.GetFiles(dirOrigine, "*.*", SearchOption.AllDirectories).Where(x => !Path.GetFileName(x).StartsWith("netstart") && !Path.GetExtension(x).EndsWith(".db")))
+            foreach (string file in daCopiare)
             {
 
                 totcopiati++;
@@ -492,7 +495,7 @@ namespace QENetUpdate.Utili
         public static void DownloadFromServer(string cartella, string file, int licenza = 1, bool IsAsync = false)
         {
 
-            string url = "http://www.aggiornamenti.example/aggio/download_aggiornamento_ric.asp?file=";
+            string url = "https://www.aggiornamenti.example/aggio/download_aggiornamento_ric.asp?file=";
 
             DownloadFile(url + "/" + cartella + "/" + Path.GetFileName(file), file, IsAsync);
         }
