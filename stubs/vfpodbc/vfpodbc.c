@@ -6,7 +6,7 @@
  *   SELECT * | a,b FROM [path or name.dbf] [WHERE ...]
  *   INSERT INTO name('a','b',...) VALUES (?, 12.5, 'x', ...)
  *   UPDATE name SET a = ?, b = 40 WHERE c = ? AND d = 'x'
- *   CREATE TABLE name ([a] C(100), [b] N, [c] T, ...)      (C, N, D, L, T, M)
+ *   CREATE TABLE name ([a] C(100), [b] N(20,6), [c] T, ...)      (C, N, D, L, T, M; N needs its width)
  * Connection string keys read: SourceDB, DELETED (YES hides rows marked deleted, NO shows them).
  * Build: gcc -shared -fPIC -O2 -Wl,-Bsymbolic -o libvfpodbc.so vfpodbc.c (Bsymbolic: its own calls stay inside it)
  * Registered with odbcinst under the name "Microsoft Visual FoxPro Driver" (see README).
@@ -558,7 +558,7 @@ static SQLRETURN do_create(Stmt *s, Lex *l, char *err) {
         if (eat(l, '(')) { w = atoi(l->k.s); next(l); if (eat(l, ',')) { d = atoi(l->k.s); next(l); } eat(l, ')'); }
         switch (x->type) {
         case 'C': x->len = w ? w : 10; break;
-        case 'N': case 'F': x->len = w ? w : 20; x->dec = w ? d : 6; break;   /* an N with no width: N(20,6) */
+        case 'N': case 'F': if (!w) { snprintf(err, 512, "Field width or decimals are invalid."); return SQL_ERROR; } x->len = w; x->dec = d; break;
         case 'D': case 'T': x->len = 8; break;
         case 'L': x->len = 1; break;
         case 'M': x->len = 4; memo = 1; break;

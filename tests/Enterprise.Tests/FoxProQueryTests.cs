@@ -46,6 +46,20 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "nome", "eta" }, tutte.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.Equal(new[] { "Rossi", "Bianchi" }, tutte.Rows.Cast<DataRow>().Select(r => r["nome"].ToString().TrimEnd()));
             Assert.Equal(new[] { 12.5m, 40m }, eta.Rows.Cast<DataRow>().Select(r => (decimal)r[0]));
+
+            // Le righe della DataTable passano nella tabella, numeri con larghezza e decimali, logici come L;
+            // in una cartella il cui nome contiene quello del file
+            var dt = new DataTable();
+            dt.Columns.Add("n", typeof(int));
+            dt.Columns.Add("x", typeof(decimal));
+            dt.Columns.Add("ok", typeof(bool));
+            dt.Rows.Add(7, 2.75m, true);
+            string dir = Cartella() + "righe.dbf_copia/";
+            Directory.CreateDirectory(dir);
+            Assert.True(Query.DataTableIntoDBF(dir, "righe", dt));
+            Assert.True(Query.Insert_Query(dir + "righe.dbf", "8,1.5,F"));
+            var righe = Query.SelectAll(dir + "righe.dbf").Rows.Cast<DataRow>().Select(r => r["n"] + ";" + (double)(decimal)r["x"] + ";" + r["ok"]);
+            Assert.Equal(new[] { "7;2.75;True", "8;1.5;False" }, righe);
         }
 
         [Fact]
@@ -65,7 +79,7 @@ namespace Enterprise.Tests
         {
             string file = Persone();
 
-            Query.Update_Query(file, new[] { new Campi { NomeCampo = "eta", Valore = "41" } }, new[] { new Campi { NomeCampo = "nome", Valore = "Bianchi" } });
+            Assert.True(Query.Update_Query(file, new[] { new Campi { NomeCampo = "eta", Valore = "41" } }, new[] { new Campi { NomeCampo = "nome", Valore = "Bianchi" } }));
             Query.Update_Query(file, new[] { new Campi { NomeCampo = "nome", Valore = "Verdi" } }, null, true, "nome='Rossi'");
 
             var righe = Query.SelectAll(file).Rows.Cast<DataRow>().Select(r => r["nome"].ToString().TrimEnd() + "=" + (double)(decimal)r["eta"]);

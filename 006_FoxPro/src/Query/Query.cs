@@ -13,7 +13,7 @@ namespace FoxPro.Query
     {
         public static bool Update_Query(string file, Campi[] campi_valori, Campi[] Campi_Di_Uguaglianza, bool Custom_Condition_String = false, string Where_condition = "")
         {
-            string connectionString = "Driver={Microsoft Visual FoxPro Driver};SourceType=DBF;SourceDB=" + Path.GetFullPath(file).Replace(Path.GetFileName(file), "") + ";Exclusive=No";
+            string connectionString = "Driver={Microsoft Visual FoxPro Driver};SourceType=DBF;SourceDB=" + Path.GetDirectoryName(Path.GetFullPath(file)) + ";Exclusive=No";
             using (var cnn = new OdbcConnection())
             {
                 List<InsertSpecialParam> specialParam = new List<InsertSpecialParam>();
@@ -48,7 +48,7 @@ namespace FoxPro.Query
                     command.ExecuteNonQuery();
                 }
             }
-            return false;
+            return true;
         }
 
         private static string ElaboraCampi(string database, Campi[] campi_valori, ref List<InsertSpecialParam> param)
@@ -88,7 +88,7 @@ namespace FoxPro.Query
 
         public static bool Insert_Query(string file, string valori)
         {
-            string connectionString = "Driver={Microsoft Visual FoxPro Driver};SourceType=DBF;SourceDB=" + Path.GetFullPath(file).Replace(Path.GetFileName(file), "") + ";Exclusive=No";
+            string connectionString = "Driver={Microsoft Visual FoxPro Driver};SourceType=DBF;SourceDB=" + Path.GetDirectoryName(Path.GetFullPath(file)) + ";Exclusive=No";
             using (var cnn = new OdbcConnection())
             {
                 List<InsertSpecialParam> specialParam = new List<InsertSpecialParam>();
@@ -114,19 +114,19 @@ namespace FoxPro.Query
                     command.ExecuteNonQuery();                    
                 }                                
             }
-            return false;
+            return true;
         }
 
         public static DataTable SelectAll(string file)
         {            
-            string connectionstring = "Driver={Microsoft Visual FoxPro Driver};SourceType=DBF;SourceDB=" + Path.GetFullPath(file).Replace("\\" + Path.GetFileName(file), "") + ";Exclusive=No;Collate=Machine;NULL=NO;DELETED=NO;BACKGROUNDFETCH=NO;";
+            string connectionstring = "Driver={Microsoft Visual FoxPro Driver};SourceType=DBF;SourceDB=" + Path.GetDirectoryName(Path.GetFullPath(file)) + ";Exclusive=No;Collate=Machine;NULL=NO;DELETED=NO;BACKGROUNDFETCH=NO;";
 
 
-            OdbcConnection cn = new OdbcConnection(connectionstring);
+            using OdbcConnection cn = new OdbcConnection(connectionstring);
 
             cn.Open();
 
-            var comm = new OdbcDataAdapter("SELECT * FROM [" + file + "]", cn);
+            using var comm = new OdbcDataAdapter("SELECT * FROM [" + file + "]", cn);
 
             DataSet ds = new DataSet();
             
@@ -148,11 +148,11 @@ namespace FoxPro.Query
 
             query = query.TrimEnd(',');
 
-            OdbcConnection cn = new OdbcConnection("Driver={Microsoft Visual FoxPro Driver};SourceType=DBF;SourceDB=" + Path.GetFullPath(file).Replace(Path.GetFileName(file), "") + ";DELETED=YES;BACKGROUNDFETCH=NO;Exclusive=No");
+            using OdbcConnection cn = new OdbcConnection("Driver={Microsoft Visual FoxPro Driver};SourceType=DBF;SourceDB=" + Path.GetDirectoryName(Path.GetFullPath(file)) + ";DELETED=YES;BACKGROUNDFETCH=NO;Exclusive=No");
 
             cn.Open();
 
-            OdbcDataAdapter comm = new OdbcDataAdapter("SELECT " + query + " FROM [" + file + "]", cn);
+            using OdbcDataAdapter comm = new OdbcDataAdapter("SELECT " + query + " FROM [" + file + "]", cn);
 
             DataSet ds = new DataSet();
 
@@ -190,15 +190,21 @@ namespace FoxPro.Query
                         case "System.String":
                             colType = "C(100)";
                             break;
-                        case "System.Double":                        
                         case "System.Int32":
+                            colType = "N(11,0)";
+                            break;
+                        case "System.Double":                        
                         case "System.Decimal":
-                            colType = "N";
+                            colType = "N(20,6)";
                             break;
                         case "System.DateTime":
                             colType = "T";
                             break;
+                        case "System.Boolean":
+                            colType = "L";
+                            break;
                         default:
+                            colType = "C(100)";
                             break;
 
                     }
@@ -224,6 +230,18 @@ namespace FoxPro.Query
                                         
                     cmd.CommandText = bldCreate.ToString();
                     cmd.ExecuteNonQuery();                    
+
+                    // Una INSERT per riga, i valori come parametri
+                    cmd.CommandText = "insert into " + fileName + " ([" + string.Join("],[", listTitle) + "]) values (" + string.Join(",", listTitle.Select(x => "?")) + ")";
+                    foreach (DataRow riga in dataTable.Rows)
+                    {
+                        cmd.Parameters.Clear();
+                        foreach (object valore in riga.ItemArray)
+                        {
+                            cmd.Parameters.AddWithValue("@p" + cmd.Parameters.Count, valore);
+                        }
+                        cmd.ExecuteNonQuery();
+                    }
                 }
 
                 isCreateSuccess = true;

@@ -73,7 +73,8 @@ namespace FoxPro.Operazioni_DB.Metodi
 
 
                 default:
-                    return "";
+                    // Gli altri tipi (L, I...) passano come testo, che il driver converte
+                    goto case "C";
             }                        
         }
 
@@ -118,11 +119,11 @@ namespace FoxPro.Operazioni_DB.Metodi
 
         private static DataTable GetDataTableDBF(string strFileName)
         {
-            string connectionstring = "Driver={Microsoft Visual FoxPro Driver};SourceType=DBF;SourceDB=" + Path.GetFullPath(strFileName).Replace(Path.GetFileName(strFileName), "") + ";Exclusive=No";
+            string connectionstring = "Driver={Microsoft Visual FoxPro Driver};SourceType=DBF;SourceDB=" + Path.GetDirectoryName(Path.GetFullPath(strFileName)) + ";Exclusive=No";
 
-            OdbcConnection cn = new OdbcConnection(connectionstring);
+            using OdbcConnection cn = new OdbcConnection(connectionstring);
             cn.Open();
-            var comm = new OdbcDataAdapter("SELECT * FROM [" + Path.GetFileName(strFileName) + "]", cn);
+            using var comm = new OdbcDataAdapter("SELECT * FROM [" + Path.GetFileName(strFileName) + "]", cn);
             DataSet ds = new DataSet();
             comm.Fill(ds);
             cn.Close();
@@ -131,9 +132,9 @@ namespace FoxPro.Operazioni_DB.Metodi
 
         public static DataTable GetSchema(string strFileName)
         {
-            string connectionString = "Driver={Microsoft Visual FoxPro Driver};SourceType=DBF;SourceDB=" + Path.GetFullPath(strFileName).Replace(Path.GetFileName(strFileName), "") + ";Exclusive=No";
+            string connectionString = "Driver={Microsoft Visual FoxPro Driver};SourceType=DBF;SourceDB=" + Path.GetDirectoryName(Path.GetFullPath(strFileName)) + ";Exclusive=No";
 
-            OdbcConnection cn = new OdbcConnection(connectionString);
+            using OdbcConnection cn = new OdbcConnection(connectionString);
             cn.Open();
             string[] filter = { null, null, Path.GetFileNameWithoutExtension(strFileName), null };
             // Mono's System.Data ships without OdbcMetaData.xml, so GetSchema cannot run there.
