@@ -9,7 +9,8 @@ namespace AlriNex
     public static class ImageUtils
     {
         /// <summary>
-        /// The whole array is copied into a stream that the Bitmap is decoded from.
+        /// The whole array is copied into a stream that the image is decoded from; the Bitmap
+        /// returned is a copy of its own, so it needs no stream once the stream is closed.
         /// </summary>
         public static System.Drawing.Image GetImageFromByteArray(Byte[] b)
         {
@@ -17,7 +18,8 @@ namespace AlriNex
             {
                 ms.Write(b, 0, b.Length);
                 ms.Flush();
-                var i = new Bitmap(ms);
+                using var letta = new Bitmap(ms);
+                var i = new Bitmap(letta);
                 ms.Close();
                 return i;
             }

@@ -139,8 +139,8 @@ namespace AlriNex
                 11 * zoomfactor,
                 System.Windows.Media.Brushes.Green);
 
-            // The row offsets of 0, 10 and 20 are fixed and do not follow zoomfactor.
-            drawingContext.DrawText(formattedText, new System.Windows.Point(bkg.Width, 10));
+            // The row offsets of 0, 10 and 20 grow with zoomfactor, like the font.
+            drawingContext.DrawText(formattedText, new System.Windows.Point(bkg.Width, 10 * zoomfactor));
 
             // Draw a formatted text string into the DrawingContext.
             formattedText = new FormattedText(
@@ -151,7 +151,7 @@ namespace AlriNex
                 11 * zoomfactor,
                 System.Windows.Media.Brushes.Green);
 
-            drawingContext.DrawText(formattedText, new System.Windows.Point(bkg.Width, 20));
+            drawingContext.DrawText(formattedText, new System.Windows.Point(bkg.Width, 20 * zoomfactor));
             drawingContext.Close();
 
             // Create a bitmap and draw the drawing visual into the bitmap.

@@ -127,27 +127,33 @@ namespace AlriNex
                     wgssSTU.ICapability capability = tablet.getCapability();
                     tablet.getInformation();
 
-                    // The blank bitmap sized to the screen is used only if no logo file exists,
-                    // and in that case an exception follows. logo_studio.png takes priority over
-                    // logo.png.
-                    Image logo = new Bitmap(capability.screenWidth, capability.screenHeight, PixelFormat.Format32bppArgb);
-                    if (File.Exists(App.currDir + "\\Risorse\\logo_studio.png"))
-                        logo = Image.FromFile(App.currDir + "\\Risorse\\logo_studio.png");
-                    else if (File.Exists(App.currDir + "\\Risorse\\logo.png"))
-                        logo = Image.FromFile(App.currDir + "\\Risorse\\logo.png");
-                    else
-                        throw new Exception("Immagine logo non presente!");
+                    // logo_studio.png takes priority over logo.png; with neither an exception
+                    // follows. The tablet is disconnected and the logo released in any case.
+                    Image logo = null;
+                    try
+                    {
+                        if (File.Exists(App.currDir + "\\Risorse\\logo_studio.png"))
+                            logo = Image.FromFile(App.currDir + "\\Risorse\\logo_studio.png");
+                        else if (File.Exists(App.currDir + "\\Risorse\\logo.png"))
+                            logo = Image.FromFile(App.currDir + "\\Risorse\\logo.png");
+                        else
+                            throw new Exception("Immagine logo non presente!");
 
-                    MemoryStream stream = new MemoryStream();
-                    logo.Save(stream, ImageFormat.Png);
-                    // flattenColor24 is given the tablet's own screen width and height, so the
-                    // image data sent matches the tablet screen.
-                    byte[] bitmapData = (byte[])protocolHelper.flattenColor24(stream.ToArray(), capability.screenWidth, capability.screenHeight);
-                    tablet.writeImage((byte)wgssSTU.encodingMode.EncodingMode_24bit, bitmapData);
+                        MemoryStream stream = new MemoryStream();
+                        logo.Save(stream, ImageFormat.Png);
+                        // flattenColor24 is given the tablet's own screen width and height, so the
+                        // image data sent matches the tablet screen.
+                        byte[] bitmapData = (byte[])protocolHelper.flattenColor24(stream.ToArray(), capability.screenWidth, capability.screenHeight);
+                        tablet.writeImage((byte)wgssSTU.encodingMode.EncodingMode_24bit, bitmapData);
 
-                    protocolHelper = null;
-                    stream.Dispose();
-                    tablet.disconnect();
+                        protocolHelper = null;
+                        stream.Dispose();
+                    }
+                    finally
+                    {
+                        logo?.Dispose();
+                        tablet.disconnect();
+                    }
                     tablet = null;
                     return;
                 }
@@ -180,6 +186,7 @@ namespace AlriNex
                         default:
                             File.AppendAllText(App.fileLog, "Modello non compatibile " + Environment.NewLine);
                             App.Tavoletta = App.Tavolette.Nessuna;
+                            pad.PadDisconnect();
                             break;
                     }
 
@@ -352,10 +359,9 @@ namespace AlriNex
     {
         #region Costanti Interne
         /// <summary>
-        /// This is built from the property at type initialisation, so the 32/64-bit choice is made
-        /// once per process.
+        /// Under HKEY_CURRENT_USER the key has no Wow6432Node, on 32-bit and 64-bit systems alike.
         /// </summary>
-        private static string BrowserEmulationKey = InternetExplorerRootKey + "\\Main\\FeatureControl\\FEATURE_BROWSER_EMULATION";
+        private static string BrowserEmulationKey = "SOFTWARE\\Microsoft\\Internet Explorer\\Main\\FeatureControl\\FEATURE_BROWSER_EMULATION";
         #endregion
 
         #region Metodi Interni
@@ -384,7 +390,7 @@ namespace AlriNex
             // Questa operazione richiede i permessi da Amministratore
             try
             {
-                Microsoft.Win32.RegistryKey increg = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(InternetExplorerRootKey);
+                using Microsoft.Win32.RegistryKey increg = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(InternetExplorerRootKey);
 
                 if (increg != null)
                 {
@@ -426,7 +432,7 @@ namespace AlriNex
             // Questa operazione richiede i permessi da Amministratore
             try
             {
-                Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(BrowserEmulationKey, true);
+                using Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(BrowserEmulationKey, true);
 
                 if (key != null)
                 {
@@ -466,7 +472,7 @@ namespace AlriNex
             // Questa operazione richiede i permessi da Amministratore
             try
             {
-                Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(BrowserEmulationKey, true);
+                using Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(BrowserEmulationKey, true);
 
 
                 if (key != null)
@@ -658,6 +664,7 @@ namespace AlriNex
 
 
             int nPages = inputPdfFile.NumberOfPages;
+            inputPdfFile.Close();
 
             // create full path to the document
             string inputPdfPath = App.parametri.percorso;

@@ -311,6 +311,8 @@ namespace AlriNex
                     }
                     else
                     {
+                        // Senza anteprima la firma passa per SigCtl: la tavoletta si libera prima
+                        WizCtl.PadDisconnect();
                         RichiediFirma();
                     }
                 }
@@ -369,6 +371,7 @@ namespace AlriNex
             var nrImg = (int)Math.Ceiling((double)reHeight / (double)cropHeight);
 
             var nrPagine = reader.NumberOfPages;
+            reader.Close();
 
             var margin = 10;
 
@@ -423,9 +426,9 @@ namespace AlriNex
                     if (!ok)
                     {
                         docBmp2.Save(tf + @"\firma_thumb_page_" + p + "_" + nrImg + ".png", ImageFormat.Png);
-                        docBmp2.Dispose();
                         anteprime.Add(tf + @"\firma_thumb_page_" + p + "_" + nrImg + ".png");
                     }
+                    docBmp2.Dispose();
                 }
                 File.Delete(tf + @"\firma_thumb_page_" + p + "_re.png");
             }
