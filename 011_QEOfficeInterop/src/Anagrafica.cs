@@ -18,10 +18,9 @@ namespace QEOfficeInterop
 
         internal Anagrafica(string stringa)
         {
-            // RemoveEmptyEntries drops empty fields, so an empty field shifts every later value
-            // one slot left; missing trailing fields stay null, and fields past the seventh are
-            // ignored.
-            var campi = stringa.Split(new string[] { "#" }, StringSplitOptions.RemoveEmptyEntries);
+            // An empty field keeps its slot, so later values stay in place; missing trailing fields
+            // stay null, and fields past the seventh are ignored.
+            var campi = stringa.Split(new string[] { "#" }, StringSplitOptions.None);
             for (int i = 0; i < campi.Length; i++)
             {
                 switch (i)

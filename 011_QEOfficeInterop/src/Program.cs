@@ -34,8 +34,7 @@ namespace QEOfficeInterop
                 // catch and shows a message box.
                 Parametri.Percorso = args[0];
 
-                // Each argument after the template path is one signer; only the first two are ever
-                // used.
+                // Each argument after the template path is one signer; only the first two are used.
                 for (int i = 1; i < args.Length; i++)
                 {
                     Parametri.Firmatari.Add(new Anagrafica(args[i]));
@@ -68,35 +67,39 @@ namespace QEOfficeInterop
             if (tipoWord != null)
             {
                 Microsoft.Office.Interop.Word.Application wordApp = new Microsoft.Office.Interop.Word.Application();
-                Document word = new Microsoft.Office.Interop.Word.Document();
-                word = wordApp.Documents.Add(Parametri.Percorso);
-                word.Activate();
-                var lunghezza = word.PageSetup.PaperSize;
-                var altezzaP = word.PageSetup.PageHeight;
-                var larghezzaP = word.PageSetup.PageWidth;
-
-                // Every field is checked for signer 1, and for signer 2 only when exactly two
-                // signers were given, so "2" fields are never indexed with one signer.
-                foreach (Microsoft.Office.Interop.Word.Field field in word.Fields)
+                Document word = null;
+                try
                 {
-                    ControlloCampoFirma(wordApp, field, 1);
+                    word = wordApp.Documents.Add(Parametri.Percorso);
+                    word.Activate();
+                    var lunghezza = word.PageSetup.PaperSize;
+                    var altezzaP = word.PageSetup.PageHeight;
+                    var larghezzaP = word.PageSetup.PageWidth;
 
-                    if (Parametri.Firmatari.Count == 2)
+                    // Fields are updated before filling, so the text written into Result stays.
+                    word.Fields.Update();
+
+                    // Every field is checked for signer 1, and for signer 2 when two or more
+                    // signers were given, so "2" fields are never indexed with one signer.
+                    foreach (Microsoft.Office.Interop.Word.Field field in word.Fields)
                     {
-                        ControlloCampoFirma(wordApp, field, 2);
+                        ControlloCampoFirma(wordApp, field, 1);
+
+                        if (Parametri.Firmatari.Count >= 2)
+                        {
+                            ControlloCampoFirma(wordApp, field, 2);
+                        }
                     }
+
+                    word.ExportAsFixedFormat(Path.Combine(fileDir, fileNamePdf), WdExportFormat.wdExportFormatPDF, false);
                 }
-
-                // Updating fields after filling may recompute results, overriding text written
-                // into Result.
-                word.Fields.Update();
-
-                word.ExportAsFixedFormat(Path.Combine(fileDir, fileNamePdf), WdExportFormat.wdExportFormatPDF, false);
-
-                // Closing without saving keeps the template unchanged; Quit ends the Word process
-                // started here.
-                word.Close(false);
-                wordApp.Quit();
+                finally
+                {
+                    // Closing without saving keeps the template unchanged; Quit ends the Word
+                    // process started here, after an error too.
+                    word?.Close(false);
+                    wordApp.Quit();
+                }
             }
             else
             {
@@ -137,7 +140,7 @@ namespace QEOfficeInterop
             {
                 ControlloCampoFirmaDevX(wordProcessor, document, field, 1);
 
-                if (Parametri.Firmatari.Count == 2)
+                if (Parametri.Firmatari.Count >= 2)
                 {
                     ControlloCampoFirmaDevX(wordProcessor, document, field, 2);
                 }
@@ -152,11 +155,14 @@ namespace QEOfficeInterop
         }
 
         /// <summary>
-        /// Names ending in 2 index Firmatari[1] and throw when only one signer was passed.
+        /// Names ending in 2 index Firmatari[1]; with only one signer they are left unhandled, as the
+        /// Word path leaves signer-2 fields.
         /// </summary>
         private static void Document_CalculateDocumentVariable(object sender, CalculateDocumentVariableEventArgs e)
         {
             string nomeVariabile = e.VariableName;
+            if (nomeVariabile.EndsWith("2") && Parametri.Firmatari.Count < 2)
+                return;
             switch (nomeVariabile)
             {
                 case "FIRMATARIO1":
@@ -298,13 +304,12 @@ namespace QEOfficeInterop
                 var paraGr = document.Paragraphs.Get(position);
                 var sezione = document.GetSection(position);
                 var t = wordProcessor.DocumentLayout.GetElement(position, DevExpress.XtraRichEdit.API.Layout.LayoutType.Page);
-                // GetPageIndex is zero-based, unlike the Word path, so the same document gives a
-                // page one lower here.
-                int pagina = wordProcessor.DocumentLayout.GetPageIndex(t);
+                // GetPageIndex is zero-based, while Word's page numbers start at 1.
+                int pagina = wordProcessor.DocumentLayout.GetPageIndex(t) + 1;
                 top_firma = 0;
-                // Top is an estimate: each preceding paragraph adds its style font size plus
-                // spacing before and after, ignoring line wrapping and multiple lines. It resets
-                // on explicit page breaks only.
+                // Top is an estimate: each preceding paragraph on the field's page adds its style
+                // font size plus spacing before and after, ignoring line wrapping and multiple
+                // lines.
                 foreach (var paragrafo in document.Paragraphs)
                 {
                     if (paragrafo.PageBreakBefore)
@@ -314,6 +319,10 @@ namespace QEOfficeInterop
                     if (paragrafo.Index == paraGr.Index)
                     {
                         break;
+                    }
+                    if (wordProcessor.DocumentLayout.GetPageIndex(wordProcessor.DocumentLayout.GetElement(paragrafo.Range.Start, DevExpress.XtraRichEdit.API.Layout.LayoutType.Page)) + 1 != pagina)
+                    {
+                        continue;
                     }
                     // Falls back to the document default font size when the style has none, and to
                     // 0 when that is unset too.

@@ -74,6 +74,7 @@ namespace DevExpress.XtraRichEdit.API.Native
     public class Paragraph
     {
         public int Index { get; set; }
+        public DocumentRange Range { get; } = new DocumentRange();
         public bool PageBreakBefore { get; set; }
         public ParagraphStyle Style { get; } = new ParagraphStyle();
         public float SpacingBefore { get; set; }
