@@ -115,7 +115,11 @@ namespace Enterprise.Tests
             Query.Insert_Query(Path.Combine(dati, "DIARIO.dbf"), "P001,2024-03-05,nota è lunga,3.5");
             Query.Insert_Query(Path.Combine(dati, "DIARIO.dbf"), "P002,2024-01-02,,0");
 
-            var righe = new Quaderno(root).Dati.Diario.Records;
+            var tabelle = new Quaderno(root).Dati;
+            var righe = tabelle.Diario.Records;
+
+            // Ogni tabella e' tenuta una volta sola, come il Diario anche l'Onorario
+            Assert.Same(tabelle.Onorario, tabelle.Onorario);
 
             Assert.Equal(2, righe.Count);
             Assert.Equal("P001  ", righe[0].Db_Dipacod);

@@ -92,7 +92,7 @@ namespace QuadernoElettronico.Classi
 		private Database<MOVIMENT> _moviment;
          public Database<MOVIMENT> Moviment {get {if  (_moviment == null) 	 { _moviment = new Database<MOVIMENT>(){ DatabasePath = Path.Combine(Percorso,"MOVIMENT.dbf")}; return  _moviment; } else return _moviment;} set { }}
 		private Database<ONORARIO> _onorario;
-         public Database<ONORARIO> Onorario {get {_onorario = null; if  (_onorario == null) 	 { _onorario = new Database<ONORARIO>(){ DatabasePath = Path.Combine(Percorso,"ONORARIO.dbf")}; return  _onorario; } else return _onorario;} set { }}
+         public Database<ONORARIO> Onorario {get {if  (_onorario == null) 	 { _onorario = new Database<ONORARIO>(){ DatabasePath = Path.Combine(Percorso,"ONORARIO.dbf")}; return  _onorario; } else return _onorario;} set { }}
 		private Database<ORTODONZ> _ortodonz;
          public Database<ORTODONZ> Ortodonz {get {if  (_ortodonz == null) 	 { _ortodonz = new Database<ORTODONZ>(){ DatabasePath = Path.Combine(Percorso,"ORTODONZ.dbf")}; return  _ortodonz; } else return _ortodonz;} set { }}
 		private Database<PAGAMENT> _pagament;

@@ -50,7 +50,7 @@ namespace QuadernoElettronico.Metodi
                 temp = System.IO.Path.GetDirectoryName(temp);
             }
 
-            if (System.IO.Directory.EnumerateFiles(temp).Contains("guida.dbf"))
+            if (System.IO.File.Exists(System.IO.Path.Combine(temp, "guida.dbf")))
             {
                 return temp;
             }
