@@ -88,6 +88,12 @@ namespace BelvanorLibrary
                 {
                     components.Dispose();
                 }
+                if (disposing)
+                {
+                    // Anche quando il contenitore lo chiude: la porta 514 si libera e l'ascolto finisce
+                    udpcUDPClient?.Close();
+                    BGW?.CancelAsync();
+                }
             }
             finally
             {
@@ -158,9 +164,8 @@ namespace BelvanorLibrary
             {
                 try
                 {
-                    // This is the host application's folder, while add_log writes next to this
-                    // assembly's file.
-                    return Application.StartupPath + "\\LOGCHIE.PIX";
+                    // The same file that add_log writes, next to this assembly's file.
+                    return Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "LOGCHIE.PIX");
                 }
                 catch (Exception ex)
                 {
@@ -331,7 +336,7 @@ namespace BelvanorLibrary
                         // sends.
                         stream = Encoding.ASCII.GetString(bBytesRecieved).Trim().ToLower();
                         // The handler is copied once, so it cannot become null between the check
-                        // and the call.
+                        // and the call; it runs on the control's thread, where it may touch the UI.
                         Nuovo_NumeroEventHandler handler = Nuovo_Numero;
                         if (stream.Contains(log_g))
                         {
@@ -340,14 +345,14 @@ namespace BelvanorLibrary
                             string numero = stream.Substring(stream.IndexOf(log_g) + log_g.Length).Trim();
                             if (handler != null)
                             {
-                                handler(numero);
+                                BeginInvoke(handler, numero);
                             }
                         }
                         else if (stream.Contains(log_gA))
                         {
                             if (handler != null)
                             {
-                                handler("anonymous");
+                                BeginInvoke(handler, "anonymous");
                             }
                         }
                         else if (stream.Contains(log_l))
@@ -362,15 +367,15 @@ namespace BelvanorLibrary
                             }
                             if (handler != null)
                             {
-                                handler(numero);
+                                BeginInvoke(handler, numero);
                             }
                         }
                     }
                     catch (Exception ex)
                     {
                         // Receive blocks, so closing the client in Dispose ends it with this
-                        // interruption; it is expected on shutdown and not reported.
-                        if (ex.Message != "Operazione di blocco interrotta da una chiamata a WSACancelBlockingCall")
+                        // interruption, in any language; it is expected on shutdown and not reported.
+                        if (!(ex is SocketException se && se.SocketErrorCode == SocketError.Interrupted))
                         {
                             BGW.ReportProgress(0, ex.Message);
                         }

@@ -20,10 +20,12 @@ namespace Enterprise.Tests
             // Con LOGCHIE.PIX accanto alla dll ogni numero vi e' annotato
             string log = Path.Combine(Path.GetDirectoryName(typeof(BelvanorLibrary.BelvanorLibrary).Assembly.Location), "LOGCHIE.PIX");
             File.WriteAllText(log, "");
+            int threadForm = Thread.CurrentThread.ManagedThreadId;
             using (var form = new Form())
             {
                 var controllo = new BelvanorLibrary.BelvanorLibrary();
-                controllo.Nuovo_Numero += n => numeri.Add(n);
+                // L'evento arriva sul thread del controllo
+                controllo.Nuovo_Numero += n => numeri.Add(Thread.CurrentThread.ManagedThreadId == threadForm ? n : "altro thread");
                 form.Controls.Add(controllo);
                 form.Show();
                 using (var udp = new UdpClient())
@@ -32,12 +34,23 @@ namespace Enterprise.Tests
                     {
                         var b = Encoding.ASCII.GetBytes(testo);
                         udp.Send(b, b.Length, "127.0.0.1", 514);
-                        Assert.True(numeri.TryTake(out string numero, 5000));
+                        string numero = null;
+                        for (int t = 0; t < 500 && !numeri.TryTake(out numero); t++)
+                        {
+                            Application.DoEvents();
+                            Thread.Sleep(10);
+                        }
                         Assert.Equal(testo == "phone" ? "anonymous" : "0612345678", numero);
                     }
                 }
-                controllo.Dispose();
             }
+            // Chiuso dal contenitore, il controllo smette di ascoltare
+            for (int t = 0; t < 300 && !File.ReadAllText(log).Contains("Servizio Async : STOP"); t++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.Contains("Servizio Async : STOP", File.ReadAllText(log));
             Assert.Contains("Nuovo Numero : 0612345678", File.ReadAllText(log));
             File.Delete(log);
         }
