@@ -34,7 +34,7 @@ namespace GmailLibrary
         public static void InserisciImmagini(ref BodyBuilder bodybuild, ref List<string> immagini, string message)
         {
             // A new random 8-character folder is made on each call, so the delete below only
-            // matters if the name clashes.
+            // matters if the name clashes; it is removed again once the images are linked.
             PercorsoTemp = Path.Combine(Path.GetTempPath(), HelperMethods.RandomString(8)); // Percorso temp cache solo per Base64ImageManage
             
             // Pulizia cache
@@ -69,9 +69,9 @@ namespace GmailLibrary
                     {
                         // Not caught here, so valid base64 that is not an image makes the whole
                         // send fail.
-                        var image = new Bitmap(ms);
+                        using var image = new Bitmap(ms);
 
-                        var path1 = Path.Combine(PercorsoTemp, HelperMethods.RandomString(12) + ".jpg");
+                        var path1 = Path.Combine(PercorsoTemp, HelperMethods.RandomString(12) + ".png");
                         immagini.Add(path1);
                         image.Save(path1);
 
@@ -83,6 +83,8 @@ namespace GmailLibrary
                     }
                 }
             }
+            // LinkedResources.Add has read each file, so the folder is no longer needed
+            Directory.Delete(PercorsoTemp, true);
         }
     }
 }

@@ -48,8 +48,8 @@ namespace GmailLibrary
         public const string credPath = "config\\credToken";
 
         /// <summary>
-        /// File.AppendAllText does not create folders. If "temp" is missing, logging throws from
-        /// inside the catch blocks.
+        /// File.AppendAllText does not create folders: the sign-in thread makes "temp" before it
+        /// logs.
         /// </summary>
         public const string debugFile = "temp\\errorgmail.pix";
         private UserCredential credential;
@@ -81,6 +81,7 @@ namespace GmailLibrary
             {
                 // Accesso fallito o annullato: CollegaAccount risponde "lol"
                 t = false;
+                Directory.CreateDirectory("temp");
                 File.AppendAllText(debugFile, "inizi: " + e.Message);
             }
         }
@@ -249,9 +250,14 @@ namespace GmailLibrary
             // "me" stands for the authorized account.
             var request = service.Users.Messages.Send(message, "me");
 
-             request.Execute();
-             
-            foreach (var streams in filestreams) streams.Close();
+            try
+            {
+                request.Execute();
+            }
+            finally
+            {
+                foreach (var streams in filestreams) streams.Close();
+            }
 
             #endregion LOGICA
 

@@ -65,11 +65,12 @@ namespace Enterprise.Tests
             Environment.CurrentDirectory = dir;
             try
             {
-                // Senza token l'accesso da browser non si compie qui: CollegaAccount risponde "lol"
-                Directory.CreateDirectory("temp");
+                // Senza token l'accesso da browser non si compie qui: CollegaAccount risponde "lol",
+                // e l'errore va nel log anche senza la cartella temp
                 var senzaToken = Task.Run(() => new GmailHelper().CollegaAccount());
                 Assert.True(senzaToken.Wait(60000), "accesso da browser in attesa");
                 Assert.Equal("lol", senzaToken.Result);
+                Assert.True(File.Exists(Path.Combine("temp", "errorgmail.pix")));
                 TokenSalvato();
                 var gmail = new GmailHelper();
                 var collega = Task.Run(() => gmail.CollegaAccount());
