@@ -80,14 +80,14 @@ namespace GraphoSignVisual
                             {
                                 // Here the value is read without a bounds check. If "-in" is the
                                 // last argument, the resulting exception goes to the outer catch,
-                                // and the window is still opened afterwards.
+                                // which ends the program with exit code 2, as 007 does.
                                 String fullpath = args[i + 1];
                                 String[] filepath = fullpath.Split('\\');
                                 sourceFileName = filepath[filepath.Length - 1];
-                                // Replace removes every occurrence of the file name, not only the
-                                // last one. An input without a backslash, such as "a.html", leaves
-                                // sourcePath empty, and that is rejected below.
-                                sourcePath = fullpath.Replace(sourceFileName, "");
+                                // Only the last segment is cut off. An input without a backslash,
+                                // such as "a.html", leaves sourcePath empty, and that is rejected
+                                // below.
+                                sourcePath = fullpath.Substring(0, fullpath.Length - sourceFileName.Length);
                                 break;
                             }
                         case "-out":
@@ -96,7 +96,7 @@ namespace GraphoSignVisual
                                 String fullpath = args[i + 1];
                                 String[] filepath = fullpath.Split('\\');
                                 destFileName = filepath[filepath.Length - 1];
-                                destPath = fullpath.Replace(destFileName, "");
+                                destPath = fullpath.Substring(0, fullpath.Length - destFileName.Length);
                                 break;
                             }
                         case "-ds":
@@ -194,19 +194,18 @@ namespace GraphoSignVisual
                 }
 
                 // The default output goes next to the source with the last extension replaced by
-                // "pdf". The remaining name parts are concatenated without their dots. For
-                // example, "report.v2.html" becomes "reportv2.pdf", and a name with no dot, such
-                // as "report", becomes ".pdf".
+                // "pdf", or "pdf" added to a name with no dot. For example, "report.v2.html"
+                // becomes "report.v2.pdf", and "report" becomes "report.pdf".
                 if (destPath == "")
                 {
                     destPath = sourcePath;
-                    String[] fileName = sourceFileName.Split('.');
+                    String[] fileName = (sourceFileName.Contains(".") ? sourceFileName : sourceFileName + ".").Split('.');
                     fileName[fileName.Length - 1] = "pdf";
 
                     String applo = "";
                     for (int i = 0; i < fileName.Length - 1; i++)
                     {
-                        applo += fileName[i];
+                        applo += (i > 0 ? "." : "") + fileName[i];
                     }
 
                     destFileName = applo + "." + fileName[fileName.Length - 1];
@@ -263,6 +262,7 @@ namespace GraphoSignVisual
             catch (Exception e)
             {
                 Console.WriteLine(e);
+                Environment.Exit(2);
             }
 
 

@@ -66,16 +66,15 @@ namespace GraphoSign
                             inputFileName = inputPathSplit[inputPathSplit.Length - 1];
                             // Splitting on backslash keeps the folder with its trailing separator,
                             // e.g. "C:\docs\a.html" gives folder "C:\docs\" and name "a.html".
-                            // Replace removes every occurrence of the name text in the whole path,
-                            // not only the last segment.
-                            inputFilePath = inputPath.Replace(inputFileName, "");
+                            // Only the last segment is cut off.
+                            inputFilePath = inputPath.Substring(0, inputPath.Length - inputFileName.Length);
                             break;
                         case "-out":
                         case "--outputFile":
                             string outputPath = args[i + 1];
                             string[] outputPathSplit = outputPath.Split('\\');
                             outputFileName = outputPathSplit[outputPathSplit.Length - 1];
-                            outputFilePath = outputPath.Replace(outputFileName, "");
+                            outputFilePath = outputPath.Substring(0, outputPath.Length - outputFileName.Length);
                             break;
                         case "-ds":
                         case "--delSource":
@@ -159,11 +158,11 @@ namespace GraphoSign
                     string[] Oldfile = inputFileName.Split('.');
                     Oldfile[Oldfile.Length - 1] = "pdf";
                     outputFileName = "";
-                    // The name parts before the extension are joined without their dots, so
-                    // "report.v2.html" becomes "reportv2.pdf", while "a.html" becomes "a.pdf".
+                    // The name parts before the extension keep their dots, so "report.v2.html"
+                    // becomes "report.v2.pdf", and "a.html" becomes "a.pdf".
                     for (int j = 0; j < Oldfile.Length - 1; j++)
                     {
-                        outputFileName = outputFileName + Oldfile[j];
+                        outputFileName = outputFileName + (j > 0 ? "." : "") + Oldfile[j];
                     }
                     outputFileName = outputFileName + "." + Oldfile[Oldfile.Length - 1];
                 }

@@ -30,8 +30,11 @@ namespace Enterprise.Tests
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
             using (var p = Process.Start(psi))
             {
-                uscita = p.StandardOutput.ReadToEnd();
+                var letta = p.StandardOutput.ReadToEndAsync();
+                // Un programma rimasto aperto (una finestra in attesa) non blocca i test
+                if (!p.WaitForExit(60000)) p.Kill();
                 p.WaitForExit();
+                uscita = letta.Result;
                 return p.ExitCode;
             }
         }

@@ -55,6 +55,8 @@ namespace Enterprise.Tests
             Environment.ExitCode = 0;
 
             Assert.False(File.Exists(Path.Combine(dir, "rotto.pdf")));
+            // "-in" senza valore: nessuna finestra, codice 2 come per 007
+            Assert.Equal(2, GraphoSignTests.Esegui(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GraphoSignVisual.exe"), "", out _, "-in"));
             Assert.False(File.Exists(Path.Combine(dir, "annullato.pdf")));
             Assert.True(File.Exists(Path.Combine(dir, "firmato.pdf")));
         }
