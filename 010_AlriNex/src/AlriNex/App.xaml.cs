@@ -119,6 +119,9 @@ namespace AlriNex
             fileDispositivo = System.IO.Path.Combine(currDir, @"CONFIG", fileDispositivo);
             if (!Helper.ControlloConfAzienda()) return;
 
+            // A missing PDF path or reason counts as empty, so the checks below show their message.
+            if (args.Length < 3) Array.Resize(ref args, 3);
+
             // args[1] is checked as a mode keyword before it is treated as a PDF path, so a file
             // named like a keyword runs that mode instead. The lab and qrcode modes return without
             // Shutdown and rely on their window closing.
@@ -177,7 +180,7 @@ namespace AlriNex
 
             parametri.percorso = args[1];
 
-            // This reads args[2] before the group count is checked.
+            // The reason is checked before the group count.
             if (string.IsNullOrEmpty(args[2]))
             {
                 MessageBox.Show("Manca il motivo della firma", errCaption, MessageBoxButton.OK, MessageBoxImage.Hand);

@@ -21,7 +21,7 @@ namespace AlriNex
 
             try
             {
-                X509Store store = new X509Store(st, sl);
+                using X509Store store = new X509Store(st, sl);
                 store.Open(OpenFlags.ReadWrite);
                 store.Add(cert);
 
@@ -46,7 +46,7 @@ namespace AlriNex
         {
             try
             {
-                X509Store store = new X509Store(StoreLocation.CurrentUser);
+                using X509Store store = new X509Store(StoreLocation.CurrentUser);
                 store.Open(OpenFlags.OpenExistingOnly);
 
                 X509Certificate2Enumerator enumerator = store.Certificates.GetEnumerator();
@@ -77,7 +77,7 @@ namespace AlriNex
 
             try
             {
-                X509Store store = new X509Store(StoreLocation.CurrentUser);
+                using X509Store store = new X509Store(StoreLocation.CurrentUser);
                 store.Open(OpenFlags.OpenExistingOnly);
 
                 X509Certificate2Enumerator enumerator = store.Certificates.GetEnumerator();
@@ -139,7 +139,7 @@ namespace AlriNex
             var dialog = MessageBox.Show("Premi Sì per selezionare un certificato, premi No per resettare le impostazioni.", "Quaderno Elettronico Firma", MessageBoxButton.YesNo, MessageBoxImage.Question);
             if (dialog == System.Windows.MessageBoxResult.Yes)
             {
-                X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+                using X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
                 store.Open(OpenFlags.OpenExistingOnly);
 
 
@@ -157,6 +157,11 @@ namespace AlriNex
                 while (en.MoveNext())
                 {
                     X509Certificate2 x509 = en.Current;
+                    // The certificate is later looked up by friendly name. Two certificates
+                    // with the same friendly name would be indistinguishable. It is saved before
+                    // the details below, which only go to the console.
+                    App.config.certificatoPersonale = x509.FriendlyName;
+                    Config.SalvaConfigurazioni(App.config, App.pathConfig);
                     try
                     {
                         byte[] rawdata = x509.RawData;
@@ -170,13 +175,9 @@ namespace AlriNex
                         Console.WriteLine("Certificate Archived?: {0}{1}", x509.Archived, Environment.NewLine);
                         Console.WriteLine("Length of Raw Data: {0}{1}", x509.RawData.Length, Environment.NewLine);
                         X509Certificate2UI.DisplayCertificate(x509);
-                        // The certificate is later looked up by friendly name. Two certificates
-                        // with the same friendly name would be indistinguishable.
-                        App.config.certificatoPersonale = x509.FriendlyName;
-                        Config.SalvaConfigurazioni(App.config, App.pathConfig);
                         x509.Reset();
                     }
-                    catch (CryptographicException)
+                    catch (Exception)
                     {
                         Console.WriteLine("Information could not be written out for this certificate.");
                     }

@@ -59,7 +59,8 @@ namespace AlriNex
             
             // Get second monitor info
             foreach (var s in from s in System.Windows.Forms.Screen.AllScreens where !s.Primary select s) {
-                if (s.WorkingArea.Right > screen.WorkingArea.Right) {
+                // Any secondary monitor replaces the primary one, wherever it stands
+                if (screen.Primary || s.WorkingArea.Right > screen.WorkingArea.Right) {
                     screen = s;
                 }
             }

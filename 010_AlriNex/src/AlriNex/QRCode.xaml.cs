@@ -65,10 +65,12 @@ namespace AlriNex
 
         /// <summary>
         /// Closes the window whenever polling ends, whether the identifier arrived or the wait was
-        /// cancelled.
+        /// cancelled; a failed request is shown first.
         /// </summary>
         private void AspettaLogin_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                MessageBox.Show("Errore associazione dispositivo: " + e.Error.Message, "Quaderno Elettronico Firma", MessageBoxButton.OK, MessageBoxImage.Error);
             this.Close();
         }
 
@@ -83,7 +85,8 @@ namespace AlriNex
                 Thread.Sleep(3000);
                 result = _apiClient.GetGuid("1", App.licenza, _dispositivo).Guid;
             }
-            if (!string.IsNullOrEmpty(result))
+            // Once the window is closed the wait is cancelled, and nothing is written any more.
+            if (!string.IsNullOrEmpty(result) && !aspettaLogin.CancellationPending)
             {
                 // The device file holds the device name on line 1 and its identifier on line 2;
                 // the constructor reads it back in that order.
@@ -255,6 +258,12 @@ namespace AlriNex
             Close();
         }
 
+        protected override void OnClosed(EventArgs e)
+        {
+            aspettaLogin.CancelAsync();
+            base.OnClosed(e);
+        }
+
         private void gridLista_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             if (gridLista.SelectedItem != null)
@@ -299,7 +308,7 @@ namespace AlriNex
             NuovoDispositivo nuovo = new NuovoDispositivo();
             if (nuovo.ShowDialog() == true)
             {
-                if (string.IsNullOrEmpty(nuovo.txtInDispositivo.Text))
+                if (string.IsNullOrWhiteSpace(nuovo.txtInDispositivo.Text))
                 {
                     txtInDispositivoErr.Visibility = Visibility.Visible;
                     return;
