@@ -109,9 +109,9 @@ namespace DEVX_HtmlEdit
                                     string[] p = System.IO.File.ReadAllLines(e.Args[1]);
                                     foreach (string x in p)
                                     {
-                                        // Each line needs at least two comma-separated fields; one
-                                        // bad line throws, and the empty catch then drops it and
-                                        // every later line.
+                                        // Each line needs at least two comma-separated fields; a
+                                        // line without a comma is skipped.
+                                        if (!x.Contains(",")) continue;
                                         Parametri.Add(new Parametri(x.Split(',')[0], x.Split(',')[1],ParamType.Normale));
                                     }
                                 }

@@ -50,10 +50,9 @@ namespace Ut_NFCWriter
                 nff.Watch();
             }catch (Exception ex128)
             {
-                // Only this exact message updates the screen; any other exception leaves the
-                // default instruction shown.
-                if (ex128.Message == "Error SCardListReaders")
-                { istrunction = "Errore nessun Lettore rilevato, collegare un lettore e ripetere la procedura"; Immagine.Source = new BitmapImage(new Uri("/Ut_NFCWriter;component/img/errore.png", UriKind.Relative)); }
+                // No reader has its own message; any other exception shows its own text.
+                istrunction = ex128.Message == "Error SCardListReaders" ? "Errore nessun Lettore rilevato, collegare un lettore e ripetere la procedura" : "Errore: " + ex128.Message;
+                Immagine.Source = new BitmapImage(new Uri("/Ut_NFCWriter;component/img/errore.png", UriKind.Relative));
             }
         }
         private void ejectedCard()

@@ -413,9 +413,10 @@ namespace SigLib
             //For unmanaged exception (like a google chrome Update)
             catch
             {
-                //Delete all temp images
+                //Delete all temp images, and the temporary HTML file
                 foreach (String img in tmpImgPath)
                     File.Delete(img);
+                File.Delete(destPath + ConstData.DefaultHtmlFileName);
                 // Any exception lands here, for example a parse error, a bad pag, or a converter
                 // or load failure.
                 return 1;
