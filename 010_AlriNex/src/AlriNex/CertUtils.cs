@@ -21,7 +21,7 @@ namespace AlriNex
 
             try
             {
-                using X509Store store = new X509Store(st, sl);
+                X509Store store = new X509Store(st, sl);
                 store.Open(OpenFlags.ReadWrite);
                 store.Add(cert);
 
@@ -46,7 +46,7 @@ namespace AlriNex
         {
             try
             {
-                using X509Store store = new X509Store(StoreLocation.CurrentUser);
+                X509Store store = new X509Store(StoreLocation.CurrentUser);
                 store.Open(OpenFlags.OpenExistingOnly);
 
                 X509Certificate2Enumerator enumerator = store.Certificates.GetEnumerator();
@@ -77,7 +77,7 @@ namespace AlriNex
 
             try
             {
-                using X509Store store = new X509Store(StoreLocation.CurrentUser);
+                X509Store store = new X509Store(StoreLocation.CurrentUser);
                 store.Open(OpenFlags.OpenExistingOnly);
 
                 X509Certificate2Enumerator enumerator = store.Certificates.GetEnumerator();

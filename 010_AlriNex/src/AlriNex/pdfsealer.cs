@@ -21,9 +21,6 @@ namespace AlriNex
             {
                 //Carico il certificato (registro del sistema/file p12)
                 cert = RegistraCertificato();
-                // Senza certificato non si firma: l'errore e' gia' nel log
-                if (cert == null)
-                    throw new Exception("Impossibile caricare il certificato di firma");
             }
             string fileName = Path.GetFileName(App.parametri.percorso);
             string cd = Path.GetDirectoryName(App.parametri.percorso);
