@@ -19,7 +19,6 @@ namespace DEVX_HtmlEdit
         internal static List<Parametri> Parametri;
         protected override void OnStartup(StartupEventArgs e)
         {
-            var cul = System.Globalization.CultureInfo.CreateSpecificCulture("it-IT");
             Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("it-IT");
 
             Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("it-IT");
@@ -31,7 +30,7 @@ namespace DEVX_HtmlEdit
 
             // The delay runs off the UI thread so the splash keeps rendering; the window must then
             // be created back on the UI thread through the Dispatcher.
-            Task.Factory.StartNew(() =>        // <--- Launch the work.
+            Task.Factory.StartNew(() =>
 
                   {
                       Thread.Sleep(3000);
@@ -73,9 +72,9 @@ namespace DEVX_HtmlEdit
         /// </summary>
         void Application_Startup(object sender, StartupEventArgs e)
         {
-            var ass = System.Reflection.Assembly.GetExecutingAssembly();
+            var assembly = System.Reflection.Assembly.GetExecutingAssembly();
             Parametri = new List<Parametri>();
-            System.Diagnostics.FileVersionInfo fileVersionInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(ass.Location);
+            System.Diagnostics.FileVersionInfo fileVersionInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(assembly.Location);
             string version = fileVersionInfo.ProductVersion;
             // The first argument is required: the template path, which may not exist yet.
             if (e.Args.Count() < 1)

@@ -19,7 +19,7 @@ namespace DEVX_HtmlEdit
             InitializeComponent();
         }
 
-        private void Button_Click(object sender, RoutedEventArgs e)
+        private void Inserisci_Click(object sender, RoutedEventArgs e)
         {
             // Leaves DialogResult unset and does not touch selected, so the caller gets whatever
             // value selected already held.
