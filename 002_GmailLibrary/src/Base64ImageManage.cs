@@ -50,32 +50,32 @@ namespace GmailLibrary
                 TAG_VALUE = inside_src_reg.Matches(TAG_M.Value);
                 foreach (Match TAG_VALUE_V in TAG_VALUE)
                 {
-                    var test = new byte[0];
+                    var datiImmagine = new byte[0];
                     try
                     {
                         // Only this exact PNG prefix is stripped. Any other value fails to decode,
                         // the error is swallowed, and the tag keeps its original src.
-                        test = Convert.FromBase64String(TAG_VALUE_V.Value.Replace("data:image/png;base64,", ""));
+                        datiImmagine = Convert.FromBase64String(TAG_VALUE_V.Value.Replace("data:image/png;base64,", ""));
                     }
                     catch (Exception)
                     {
                     }
 
-                    if (test.Length == 0)
+                    if (datiImmagine.Length == 0)
                         continue;
 
                     // https://stackoverflow.com/questions/253950/can-i-save-an-image-created-from-a-byte-array-in-c-sharp
-                    using (var ms = new MemoryStream(test, 0, test.Length))
+                    using (var ms = new MemoryStream(datiImmagine, 0, datiImmagine.Length))
                     {
                         // Not caught here, so valid base64 that is not an image makes the whole
                         // send fail.
                         using var image = new Bitmap(ms);
 
-                        var path1 = Path.Combine(PercorsoTemp, HelperMethods.RandomString(12) + ".png");
-                        immagini.Add(path1);
-                        image.Save(path1);
+                        var percorsoImmagine = Path.Combine(PercorsoTemp, HelperMethods.RandomString(12) + ".png");
+                        immagini.Add(percorsoImmagine);
+                        image.Save(percorsoImmagine);
 
-                        var embedded = bodybuild.LinkedResources.Add(path1);
+                        var embedded = bodybuild.LinkedResources.Add(percorsoImmagine);
                         embedded.ContentId = MimeUtils.GenerateMessageId();
                         var newSrc = inside_src_reg.Replace(TAG_M.Value, "cid:" + embedded.ContentId);
                         // Replaces every copy of this exact tag text in the body.

@@ -54,13 +54,13 @@ namespace GmailLibrary
         public const string debugFile = "temp\\errorgmail.pix";
         private UserCredential credential;
         private string ch_da_errore;
-        private bool? t = true;
+        private bool? accessoRiuscito = true;
 
         public GmailHelper() { }
         #endregion
 
         /// <summary>
-        /// Interactive sign-in. Errors are logged and set t false; credential keeps its previous value.
+        /// Interactive sign-in. Errors are logged and set accessoRiuscito false; credential keeps its previous value.
         /// </summary>
         private void inizi()
         {
@@ -80,14 +80,14 @@ namespace GmailLibrary
             catch (Exception e)
             {
                 // Accesso fallito o annullato: CollegaAccount risponde "lol"
-                t = false;
+                accessoRiuscito = false;
                 Directory.CreateDirectory("temp");
                 File.AppendAllText(debugFile, "inizi: " + e.Message);
             }
         }
 
         /// <summary>
-        /// Returns "0" on success, "lol" when t is false, and "Errore generico" after a logged
+        /// Returns "0" on success, "lol" when accessoRiuscito is false, and "Errore generico" after a logged
         /// failure.
         /// </summary>
         public string CollegaAccount()
@@ -127,7 +127,7 @@ namespace GmailLibrary
                     trd.Start();
                     trd.Join();
 
-                    if (t.Value)
+                    if (accessoRiuscito.Value)
                     {
                         if (File.Exists("config\\credToken\\Google.Apis.Auth.OAuth2.Responses.TokenResponse-me"))
                         {
@@ -179,9 +179,9 @@ namespace GmailLibrary
 
             try
             {
-                var mittenti = Destinatario.Split(';').ToList();
+                var destinatari = Destinatario.Split(';').ToList();
                 // Every recipient goes in Bcc, so none sees the others.
-                foreach (var elemento in mittenti)
+                foreach (var elemento in destinatari)
                     build.Bcc.Add(new MailboxAddress(elemento, elemento));
             }
             catch (Exception e)
@@ -196,11 +196,11 @@ namespace GmailLibrary
 
             // A null elencoAllegati throws here uncaught. An empty string gives one empty entry,
             // which File.Exists rejects.
-            var ALG = elencoAllegati.Split(';').ToList();
+            var allegati = elencoAllegati.Split(';').ToList();
             var filestreams = new List<Stream>();
 
-            if (ALG.Count() != 0 || ALG != null)
-                foreach (var allegato in ALG)
+            if (allegati.Count() != 0 || allegati != null)
+                foreach (var allegato in allegati)
                 {
                     // Paths that do not exist are skipped silently.
                     if (File.Exists(allegato))
@@ -228,7 +228,7 @@ namespace GmailLibrary
                             // is kept in ch_da_errore and the whole list is logged.
                             ch_da_errore = allegato;
                             File.AppendAllText(debugFile, "Invia - Errore Allegati : " + e.Message);
-                            File.AppendAllLines(debugFile, ALG);
+                            File.AppendAllLines(debugFile, allegati);
                         }
                     }
                 }
