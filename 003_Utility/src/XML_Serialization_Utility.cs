@@ -31,18 +31,13 @@ namespace Utility
         public static ObservableCollection<T> Deserializza<T>(string file, ObservableCollection<T> coll)
         {
             // coll is used only for its runtime type; its contents are ignored and never modified.
-            Type t = coll.GetType();
-            ObservableCollection<T> collecrit = new ObservableCollection<T>();
+            XmlSerializer desSerializer = new XmlSerializer(coll.GetType());
 
-            XmlSerializer desSerializer = new XmlSerializer(t);
-
-            using (StreamReader sw = new StreamReader(file))
+            using (StreamReader sr = new StreamReader(file))
             {
                 // A root element of another type throws InvalidOperationException from Deserialize.
-                collecrit = desSerializer.Deserialize(sw) as ObservableCollection<T>;
+                return desSerializer.Deserialize(sr) as ObservableCollection<T>;
             }
-
-            return collecrit;
         }
 
     }
