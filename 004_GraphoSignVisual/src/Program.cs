@@ -202,13 +202,13 @@ namespace GraphoSignVisual
                     String[] fileName = (sourceFileName.Contains(".") ? sourceFileName : sourceFileName + ".").Split('.');
                     fileName[fileName.Length - 1] = "pdf";
 
-                    String applo = "";
+                    String nomeSenzaEstensione = "";
                     for (int i = 0; i < fileName.Length - 1; i++)
                     {
-                        applo += (i > 0 ? "." : "") + fileName[i];
+                        nomeSenzaEstensione += (i > 0 ? "." : "") + fileName[i];
                     }
 
-                    destFileName = applo + "." + fileName[fileName.Length - 1];
+                    destFileName = nomeSenzaEstensione + "." + fileName[fileName.Length - 1];
                 }
 
 
