@@ -36,13 +36,13 @@ namespace BelvanorLibrary
         private UdpClient udpcUDPClient;
         private BackgroundWorker BGW;
         private IPEndPoint ipeRemoteIpEndPoint = new IPEndPoint(IPAddress.Any, 514);
-        private string stream = "";
+        private string testoRicevuto = "";
         private string[] _ip = new string[] { "0" };
         private string _nome = "belvanor";
-        private byte[] bBytesRecieved;
-        private string log_g = "cid caller number";
-        private string log_gA = "cid caller name";
-        private string log_l = "phone";
+        private byte[] byteRicevuti;
+        private string marcatoreNumero = "cid caller number";
+        private string marcatoreNome = "cid caller name";
+        private string marcatorePhone = "phone";
         private readonly Network network = new Network();
 
         public BelvanorLibrary()
@@ -331,35 +331,35 @@ namespace BelvanorLibrary
                     {
                         // The field is passed by ref and is overwritten with each sender's
                         // address, so it no longer holds Any:514 after the first message.
-                        bBytesRecieved = udpcUDPClient.Receive(ref ipeRemoteIpEndPoint);
+                        byteRicevuti = udpcUDPClient.Receive(ref ipeRemoteIpEndPoint);
                         // Lower-casing lets the lower-case markers match whatever case the device
                         // sends.
-                        stream = Encoding.ASCII.GetString(bBytesRecieved).Trim().ToLower();
+                        testoRicevuto = Encoding.ASCII.GetString(byteRicevuti).Trim().ToLower();
                         // The handler is copied once, so it cannot become null between the check
                         // and the call; it runs on the control's thread, where it may touch the UI.
                         Nuovo_NumeroEventHandler handler = Nuovo_Numero;
-                        if (stream.Contains(log_g))
+                        if (testoRicevuto.Contains(marcatoreNumero))
                         {
                             // Everything after the marker is the number, so "... cid caller number
                             // 0123456" gives "0123456".
-                            string numero = stream.Substring(stream.IndexOf(log_g) + log_g.Length).Trim();
+                            string numero = testoRicevuto.Substring(testoRicevuto.IndexOf(marcatoreNumero) + marcatoreNumero.Length).Trim();
                             if (handler != null)
                             {
                                 BeginInvoke(handler, numero);
                             }
                         }
-                        else if (stream.Contains(log_gA))
+                        else if (testoRicevuto.Contains(marcatoreNome))
                         {
                             if (handler != null)
                             {
                                 BeginInvoke(handler, "anonymous");
                             }
                         }
-                        else if (stream.Contains(log_l))
+                        else if (testoRicevuto.Contains(marcatorePhone))
                         {
                             // The +1 skips one separator after "phone"; text that ends right at the
                             // marker leaves an empty remainder.
-                            string numero = stream.Substring(Math.Min(stream.IndexOf(log_l) + log_l.Length + 1, stream.Length)).Trim();
+                            string numero = testoRicevuto.Substring(Math.Min(testoRicevuto.IndexOf(marcatorePhone) + marcatorePhone.Length + 1, testoRicevuto.Length)).Trim();
                             // An empty or blank remainder counts as a withheld number.
                             if (numero == "")
                             {
