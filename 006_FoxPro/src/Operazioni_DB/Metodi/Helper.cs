@@ -12,7 +12,7 @@ namespace FoxPro.Operazioni_DB.Metodi
 {
     public static class Helper
     {
-        static string tipi(string tipo)
+        static string TipoCSharp(string tipo)
         {
             string type = "";
 
@@ -222,8 +222,7 @@ namespace FoxPro.Operazioni_DB.Metodi
         /// </summary>
         public static void WriteClassFromDatabase(string percorsoDatabase, string txtoutput)
         {
-            string database = percorsoDatabase;
-            string schema = GetColumn(database);
+            string schema = GetColumn(percorsoDatabase);
             
             using (StreamWriter wr = new StreamWriter(txtoutput))
             {
@@ -234,12 +233,12 @@ namespace FoxPro.Operazioni_DB.Metodi
                         "using System.Threading.Tasks;\n\n");
 
                 wr.Write("namespace DBF_Model\n{");
-                wr.Write("public class " + Path.GetFileNameWithoutExtension(database) + " \n {\n");
+                wr.Write("public class " + Path.GetFileNameWithoutExtension(percorsoDatabase) + " \n {\n");
 
               
                 foreach (var campo in schema.Split(','))
                 {
-                    wr.WriteLine("public " + tipi(GetFieldType(database, campo.Replace("'", "")).Replace("'", "")) + " " + campo.Replace("'", "") + " {get;set;}");
+                    wr.WriteLine("public " + TipoCSharp(GetFieldType(percorsoDatabase, campo.Replace("'", "")).Replace("'", "")) + " " + campo.Replace("'", "") + " {get;set;}");
                 }
 
                 wr.Write("}\n}");
