@@ -155,16 +155,16 @@ namespace GraphoSign
                     // Without -out the PDF goes to the source folder under the source name with a
                     // "pdf" extension.
                     outputFilePath = inputFilePath;
-                    string[] Oldfile = inputFileName.Split('.');
-                    Oldfile[Oldfile.Length - 1] = "pdf";
+                    string[] partiNome = inputFileName.Split('.');
+                    partiNome[partiNome.Length - 1] = "pdf";
                     outputFileName = "";
                     // The name parts before the extension keep their dots, so "report.v2.html"
                     // becomes "report.v2.pdf", and "a.html" becomes "a.pdf".
-                    for (int j = 0; j < Oldfile.Length - 1; j++)
+                    for (int j = 0; j < partiNome.Length - 1; j++)
                     {
-                        outputFileName = outputFileName + (j > 0 ? "." : "") + Oldfile[j];
+                        outputFileName = outputFileName + (j > 0 ? "." : "") + partiNome[j];
                     }
-                    outputFileName = outputFileName + "." + Oldfile[Oldfile.Length - 1];
+                    outputFileName = outputFileName + "." + partiNome[partiNome.Length - 1];
                 }
 
                 Console.WriteLine();
