@@ -48,7 +48,7 @@ namespace QENetUpdate
 
             if (System.Diagnostics.Process.GetProcesses().Count(p => p.ProcessName.Equals(thisprocessname)) > 1)
             {
-                AlertBox.Show("Il programma è già utilizzato in questo momento...non è possibile utilizzarlo di nuovo sullo stesso computer.", Modelli.Costanti.AlertLevel.Warning, "Quaderno Elettronico DotNet Update");
+                AlertBox.Show("Il programma è già utilizzato in questo momento...non è possibile utilizzarlo di nuovo sullo stesso computer.", Modelli.Costanti.AlertLevel.Warning, msgCaption);
 
                 return;
             }
@@ -77,7 +77,7 @@ namespace QENetUpdate
             }
             else
             {
-                AlertBox.Show("Attenzione, il programma non può essere lanciato senza parametri!", Modelli.Costanti.AlertLevel.Warning, "Quaderno Elettronico DotNet Update");
+                AlertBox.Show("Attenzione, il programma non può essere lanciato senza parametri!", Modelli.Costanti.AlertLevel.Warning, msgCaption);
 
                 return;
             }
@@ -123,10 +123,10 @@ namespace QENetUpdate
                 else
                 {
                     apiClient = new QEApiClient(apiUrl);
-                    var oo = apiClient.VersioneOnline(eseguibile);
-                    if (!string.IsNullOrEmpty(oo))
+                    var versione = apiClient.VersioneOnline(eseguibile);
+                    if (!string.IsNullOrEmpty(versione))
                     {
-                        verOnline = new Version(oo);
+                        verOnline = new Version(versione);
                         Output("Vers. online: " + verOnline);
                     }
 
@@ -180,7 +180,7 @@ namespace QENetUpdate
 
         internal static void Output(string msg, AlertLevel level = AlertLevel.None)
         {
-            if (level != AlertLevel.None) AlertBox.Show(msg, level, "Quaderno Elettronico DotNet Update");
+            if (level != AlertLevel.None) AlertBox.Show(msg, level, msgCaption);
 
             if (debug || debugSviluppo)
             {

@@ -53,7 +53,7 @@ namespace QENetUpdate
         {
             InitializeComponent();
             this.DataContext = this;
-            Gigi.Text = "Il programma " + Properties.Settings.Default.NomeDiVis + " non esiste su questo computer \nProcedere col download?";
+            txtAvviso.Text = "Il programma " + Properties.Settings.Default.NomeDiVis + " non esiste su questo computer \nProcedere col download?";
             Web.DownloadFinito += Web_DownloadFinito;
             Web.ReportStatus += Web_ReportStatus;
         }
@@ -64,7 +64,7 @@ namespace QENetUpdate
             e.Handled = true;
         }
 
-        private void Button_Click(object sender, RoutedEventArgs e)
+        private void Download_Click(object sender, RoutedEventArgs e)
         {
             try
             {
@@ -147,7 +147,7 @@ namespace QENetUpdate
             PART_ProgressionBar.Value = e.ProgressPercentage;
         }
 
-        private void Button_Click_1(object sender, RoutedEventArgs e)
+        private void Chiudi_Click(object sender, RoutedEventArgs e)
         {
             Close();
         }

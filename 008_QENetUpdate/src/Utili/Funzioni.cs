@@ -120,15 +120,15 @@ namespace QENetUpdate.Utili
 
         private static DotNetRelease GetOldVersion()
         {
-            string[] copy = Registry.LocalMachine.OpenSubKey(
+            string[] versioni = Registry.LocalMachine.OpenSubKey(
             "SOFTWARE\\Microsoft\\NET Framework Setup\\NDP").GetSubKeyNames();
-            double temp = Convert.ToDouble(
-                copy[copy.Length - 1].Remove(0, 1), CultureInfo.InvariantCulture);
-            if (temp >= 4)
+            double versione = Convert.ToDouble(
+                versioni[versioni.Length - 1].Remove(0, 1), CultureInfo.InvariantCulture);
+            if (versione >= 4)
                 return DotNetRelease.NET4;
-            else if (temp >= 3.5)
+            else if (versione >= 3.5)
                 return DotNetRelease.NET35;
-            else if (temp >= 3)
+            else if (versione >= 3)
                 return DotNetRelease.NET3;
             else
                 return DotNetRelease.NOTFOUND;
@@ -216,8 +216,6 @@ namespace QENetUpdate.Utili
         private static void Background_DoWork(object sender, DoWorkEventArgs e)
         {
 
-            ProgressChangedEventArgs args = new ProgressChangedEventArgs(0, null);
-
             string path;
             //Tolgo eseguibile e database
             var daCopiare = Directory.GetFiles(dirOrigine, "*.*", SearchOption.AllDirectories).Where(x => !Path.GetFileName(x).StartsWith("netstart") && !Path.GetExtension(x).EndsWith(".db")).ToList();
@@ -230,7 +228,6 @@ namespace QENetUpdate.Utili
 
                 totcopiati++;
                 percentuale = (int)Math.Round((100.00 / totfiles) * totcopiati);
-                args = new ProgressChangedEventArgs(percentuale, Path.GetFileName(file));
                 background.ReportProgress(percentuale, Path.GetFileName(file));
                 Console.WriteLine("Copio file " + file);
 
@@ -450,17 +447,15 @@ namespace QENetUpdate.Utili
 
             using (System.Net.WebClient client = new System.Net.WebClient())
             {
-                var endpoint = URL;
-
                 client.DownloadProgressChanged +=
                               new DownloadProgressChangedEventHandler(MyWebClient_DownloadProgressChanged);
 
                 client.DownloadFileCompleted += new AsyncCompletedEventHandler(MyWebClient_DownloadFileCompleted);
 
                 if (IsAsyncDownload)
-                    client.DownloadFileAsync(new Uri(endpoint), Percorso);
+                    client.DownloadFileAsync(new Uri(URL), Percorso);
                 else
-                    client.DownloadFile(new Uri(endpoint), Percorso);
+                    client.DownloadFile(new Uri(URL), Percorso);
 
             }
 
