@@ -90,16 +90,16 @@ namespace AlriNex
             int errori = 0;
             System.IO.File.AppendAllText(App.fileLog, "Inizio firma documenti per il pincode: " + _pincode + Environment.NewLine);
 
-            var ss = _apiClient.ControlloSessioneLab("1", _pincode);
-            var ldoc = _apiClient.ListaFirmatiLab("1", _pincode);
-            System.IO.File.AppendAllText(App.fileLog, string.Format("Trovati {0} file firmati", ldoc.Count) + Environment.NewLine);
-            foreach (var doc in ldoc)
+            var sessione = _apiClient.ControlloSessioneLab("1", _pincode);
+            var documenti = _apiClient.ListaFirmatiLab("1", _pincode);
+            System.IO.File.AppendAllText(App.fileLog, string.Format("Trovati {0} file firmati", documenti.Count) + Environment.NewLine);
+            foreach (var doc in documenti)
             {
                 // A new Parametri per document, so signatures from the previous document never
                 // carry over into this one.
                 App.parametri = new Parametri();
                 App.parametri.motivo = doc.Titolo;
-                App.parametri.percorso = System.IO.Path.Combine(_pixdocum, ss.Cliente, doc.Lavoro, doc.NomeFile);
+                App.parametri.percorso = System.IO.Path.Combine(_pixdocum, sessione.Cliente, doc.Lavoro, doc.NomeFile);
                 // Cliente, Lavoro and NomeFile come from the server. A value with ".." or a rooted
                 // path could resolve outside the documents folder, so such a document is skipped.
                 if (!DentroCartella(_pixdocum, App.parametri.percorso))
@@ -337,7 +337,7 @@ namespace AlriNex
             if (!string.IsNullOrEmpty(_error))
             {
                 System.IO.File.AppendAllText(App.fileLog, "Errore: " + _error + Environment.NewLine);
-                System.Windows.MessageBox.Show(_error, "Quaderno Elettronico Firma Errore!", MessageBoxButton.OK, MessageBoxImage.Error);
+                System.Windows.MessageBox.Show(_error, App.errCaption, MessageBoxButton.OK, MessageBoxImage.Error);
             }
             this.Close();
         }

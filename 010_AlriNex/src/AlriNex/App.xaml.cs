@@ -354,14 +354,14 @@ namespace AlriNex
             if (FirmaOnline)
             {
                 //gestione con firma on-line
-                var fronline = new FirmaOnline();
-                fronline.Avvia();
+                var online = new FirmaOnline();
+                online.Avvia();
                 return;
             } else if (FirmaTimbro)
             {
                 // firma con timbro
-                var figon = new FirmaConTimbro();
-                figon.Avvia();
+                var timbro = new FirmaConTimbro();
+                timbro.Avvia();
                 return;
             }
 

@@ -136,7 +136,7 @@ namespace AlriNex
         /// </summary>
         public static void SelezioneCertificato()
         {
-            var dialog = MessageBox.Show("Premi Sì per selezionare un certificato, premi No per resettare le impostazioni.", "Quaderno Elettronico Firma", MessageBoxButton.YesNo, MessageBoxImage.Question);
+            var dialog = MessageBox.Show("Premi Sì per selezionare un certificato, premi No per resettare le impostazioni.", App.infoCaption, MessageBoxButton.YesNo, MessageBoxImage.Question);
             if (dialog == System.Windows.MessageBoxResult.Yes)
             {
                 using X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);

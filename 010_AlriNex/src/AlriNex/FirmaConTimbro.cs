@@ -22,8 +22,8 @@ namespace AlriNex
             // throws.
             if (File.Exists(App.fileDispositivo))
             {
-                var _all = File.ReadAllLines(App.fileDispositivo);
-                guid = _all[1];
+                var righe = File.ReadAllLines(App.fileDispositivo);
+                guid = righe[1];
             }
             // Assumes App.parametri holds at least one signature. The stamp is applied only to the
             // first one.
@@ -38,7 +38,7 @@ namespace AlriNex
         {
             if (!string.IsNullOrEmpty(_error))
             {
-                System.Windows.MessageBox.Show(_error, "Quaderno Elettronico Firma Errore!", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
+                System.Windows.MessageBox.Show(_error, App.errCaption, System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
             }
             info.Close();
         }
@@ -73,7 +73,7 @@ namespace AlriNex
             //Se il timbro non c'è allora chiedo di selezionarne uno
             if (string.IsNullOrEmpty(fileTimbroName))
             {
-                MessageBox.Show("Prima di firmare si deve caricare un immagine (timbro o firma scannerizzata)! Adesso aprirò la schermata di configurazione, si prega di selezionare un file immagine valido (png/jpg)", "Quaderno Elettronico Firma", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
+                MessageBox.Show("Prima di firmare si deve caricare un immagine (timbro o firma scannerizzata)! Adesso aprirò la schermata di configurazione, si prega di selezionare un file immagine valido (png/jpg)", App.infoCaption, System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
                 System.Windows.Forms.OpenFileDialog dlg = new System.Windows.Forms.OpenFileDialog()
                 {
                     Filter = "Image Files(*.PNG;*.JPG)|*.PNG;*.JPG",

@@ -98,7 +98,7 @@ namespace AlriNex
             if (!string.IsNullOrEmpty(_error))
             {
                 _apiClient.Annulla("1", (Documento)doc);
-                MessageBox.Show(_error, "Quaderno Elettronico Firma Errore!", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                MessageBox.Show(_error, App.errCaption, MessageBoxButton.OK, MessageBoxImage.Exclamation);
             }
             if (!string.IsNullOrEmpty(_apiClient.ErrorMessage))
             {
@@ -299,7 +299,7 @@ namespace AlriNex
         {
             if (string.IsNullOrEmpty(guid))
             {
-                MessageBox.Show("Prima di firmare si deve associare un tablet a questo pc! Adesso aprirò la schermata di configurazione, inserisci un nome per identificare il dispositivo.", "Quaderno Elettronico Firma Errore!", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                MessageBox.Show("Prima di firmare si deve associare un tablet a questo pc! Adesso aprirò la schermata di configurazione, inserisci un nome per identificare il dispositivo.", App.errCaption, MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 QRCode qr = new QRCode();
                 qr.ShowDialog();
                 if (File.Exists(App.fileDispositivo))

@@ -46,7 +46,7 @@ namespace AlriNex
             {
                 // If the user accepts, forceHtmlViewer is saved to the config file, so later runs
                 // go straight to the HTML preview.
-                if (System.Windows.MessageBox.Show("Impossibile visualizzare anteprima del documento: " + e.Message + Environment.NewLine + "Passo al visualizzatore alternativo?", "Quaderno Elettronico Firma Errore!", MessageBoxButton.YesNo, MessageBoxImage.Exclamation) == MessageBoxResult.Yes)
+                if (System.Windows.MessageBox.Show("Impossibile visualizzare anteprima del documento: " + e.Message + Environment.NewLine + "Passo al visualizzatore alternativo?", App.errCaption, MessageBoxButton.YesNo, MessageBoxImage.Exclamation) == MessageBoxResult.Yes)
                 {
                     this.webBrowser.Source = null;
                     App.config.forceHtmlViewer = true;

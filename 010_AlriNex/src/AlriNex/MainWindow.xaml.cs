@@ -42,7 +42,7 @@ namespace AlriNex
             }
             catch (Exception ex)
             {
-                if (MessageBox.Show("Impossibile visualizzare anteprima del documento: " + ex.Message + Environment.NewLine + "Passo al visualizzatore alternativo?", "Quaderno Elettronico Firma Errore!", MessageBoxButton.YesNo, MessageBoxImage.Exclamation) == MessageBoxResult.Yes)
+                if (MessageBox.Show("Impossibile visualizzare anteprima del documento: " + ex.Message + Environment.NewLine + "Passo al visualizzatore alternativo?", App.errCaption, MessageBoxButton.YesNo, MessageBoxImage.Exclamation) == MessageBoxResult.Yes)
                 {
                     webBrowser.Source = null;
                     App.config.forceHtmlViewer = true;

@@ -58,16 +58,16 @@ namespace AlriNex
                     if (!string.IsNullOrEmpty(_certName))
                         init = true;
                     else
-                        MessageBox.Show("Non è stato trovato un certificato valido per la firma grafometrica avanzata! ", "Quaderno Elettronico Firma Errore!", MessageBoxButton.OK, MessageBoxImage.Error);
+                        MessageBox.Show("Non è stato trovato un certificato valido per la firma grafometrica avanzata! ", App.errCaption, MessageBoxButton.OK, MessageBoxImage.Error);
                 }
                 else
-                    MessageBox.Show("Non è stata rilevata una tavoletta compatibile per la firma grafometrica avanzata! ", "Quaderno Elettronico Firma Errore!", MessageBoxButton.OK, MessageBoxImage.Error);
+                    MessageBox.Show("Non è stata rilevata una tavoletta compatibile per la firma grafometrica avanzata! ", App.errCaption, MessageBoxButton.OK, MessageBoxImage.Error);
             }
             catch (Exception ex)
             {
                 // Any exception from creating the SDK objects or reading tablets and readers ends
                 // up here, and init stays false.
-                MessageBox.Show("Errore inizializzazione librerie per la firma grafometrica avanzata! " + ex.Message, "Quaderno Elettronico Firma Errore!", MessageBoxButton.OK, MessageBoxImage.Error);
+                MessageBox.Show("Errore inizializzazione librerie per la firma grafometrica avanzata! " + ex.Message, App.errCaption, MessageBoxButton.OK, MessageBoxImage.Error);
             }
         }
 

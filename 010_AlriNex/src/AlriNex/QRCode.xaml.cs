@@ -70,7 +70,7 @@ namespace AlriNex
         private void AspettaLogin_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (e.Error != null)
-                MessageBox.Show("Errore associazione dispositivo: " + e.Error.Message, "Quaderno Elettronico Firma", MessageBoxButton.OK, MessageBoxImage.Error);
+                MessageBox.Show("Errore associazione dispositivo: " + e.Error.Message, App.infoCaption, MessageBoxButton.OK, MessageBoxImage.Error);
             this.Close();
         }
 
@@ -217,7 +217,7 @@ namespace AlriNex
                     if (!string.IsNullOrEmpty(item.Id))
                     {
                         File.WriteAllLines(App.fileDispositivo, new[] { item.Modello, item.Id });
-                        MessageBox.Show("Dispositivo Associato! Adesso puoi procedere con la firma dei documenti.", "Quaderno Elettronico Firma", MessageBoxButton.OK, MessageBoxImage.Information);
+                        MessageBox.Show("Dispositivo Associato! Adesso puoi procedere con la firma dei documenti.", App.infoCaption, MessageBoxButton.OK, MessageBoxImage.Information);
                     }
                 }
                 _isLoading = false;

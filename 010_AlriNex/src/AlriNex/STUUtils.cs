@@ -800,13 +800,13 @@ namespace AlriNex
                     App.licenza = licenza;
                 else
                 {
-                    MessageBox.Show("Attenzione, non è possibile ricavare il codice azienda dell'installazione di Quaderno Elettronico!", "Quaderno Elettronico Firma Errore!", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                    MessageBox.Show("Attenzione, non è possibile ricavare il codice azienda dell'installazione di Quaderno Elettronico!", App.errCaption, MessageBoxButton.OK, MessageBoxImage.Exclamation);
                     return false;
                 }
             }
             else
             {
-                MessageBox.Show("Attenzione, il programma non risiede nel percorso predefinito!", "Quaderno Elettronico Firma Errore!", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                MessageBox.Show("Attenzione, il programma non risiede nel percorso predefinito!", App.errCaption, MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 return false;
             }
 

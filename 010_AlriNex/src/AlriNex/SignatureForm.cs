@@ -36,7 +36,7 @@ namespace AlriNex
             this.baud = baud;
             this.pngPath = pngPath;
 
-            Text = "Quaderno Elettronico Firma";
+            Text = App.infoCaption;
             ClientSize = new Size(800, 520);
             StartPosition = FormStartPosition.CenterScreen;
             var barra = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40, FlowDirection = FlowDirection.RightToLeft };
@@ -59,7 +59,7 @@ namespace AlriNex
             wgssSTU.IErrorCode esito = seriale ? tablet.serialConnect(com, baud, opzione) : tablet.usbConnect(new wgssSTU.UsbDevices()[0], opzione);
             if (esito.value != 0)
             {
-                MessageBox.Show(esito.message, "Quaderno Elettronico Firma Errore!");
+                MessageBox.Show(esito.message, App.errCaption);
                 DialogResult = DialogResult.Cancel;
                 Close();
                 return;

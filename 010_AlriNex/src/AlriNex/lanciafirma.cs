@@ -57,7 +57,7 @@ namespace AlriNex
             }
             catch(Exception ex)
             {
-                MessageBox.Show(ex.Message, "Quaderno Elettronico Firma Errore!", MessageBoxButton.OK, MessageBoxImage.Hand);
+                MessageBox.Show(ex.Message, App.errCaption, MessageBoxButton.OK, MessageBoxImage.Hand);
             }
         }
 
@@ -186,18 +186,18 @@ namespace AlriNex
                                 errorMsg += "Unexpected error code ";
                                 break;
                         }
-                        MessageBox.Show(errorMsg, "Quaderno Elettronico Firma Errore!", MessageBoxButton.OK, MessageBoxImage.Hand);
+                        MessageBox.Show(errorMsg, App.errCaption, MessageBoxButton.OK, MessageBoxImage.Hand);
                     }
                 }
             }
             catch (System.IO.FileNotFoundException ex)
             {
                 errorMsg = "Impossibile inizializzare la libreria Wacom Signature Control - assicurati che i componenti siano installati.  Ulteriori informazioni:\n\n" + ex.Message;
-                MessageBox.Show(errorMsg, "Quaderno Elettronico Firma Errore!", MessageBoxButton.OK, MessageBoxImage.Hand);
+                MessageBox.Show(errorMsg, App.errCaption, MessageBoxButton.OK, MessageBoxImage.Hand);
             }
             catch (System.Exception ex)
             {
-                MessageBox.Show("Impossibile inizializzare la libreria Wacom Signature Control " + ex.Message, "Quaderno Elettronico Firma Errore!", MessageBoxButton.OK, MessageBoxImage.Hand);
+                MessageBox.Show("Impossibile inizializzare la libreria Wacom Signature Control " + ex.Message, App.errCaption, MessageBoxButton.OK, MessageBoxImage.Hand);
             }
             return firmaok;
         }
@@ -271,12 +271,12 @@ namespace AlriNex
                     {
                         if (File.Exists(App.currDir + @"\Risorse\logo.png"))
                         {
-                            step1();
+                            MostraLogo();
                         }
                         try
                         {
                             PreparoImgAnteprima();
-                            step2();
+                            MostraAnteprima();
                         }
                         catch (Exception vis)
                         {
@@ -296,7 +296,7 @@ namespace AlriNex
                             {
                                 File.AppendAllText(App.fileLog, "Disconnessione non riuscita: " + exx.Message + Environment.NewLine);
                             }
-                            if (MessageBox.Show("Impossibile generare anteprima del documento, procedo con la firma?" + Environment.NewLine + vis.Message, "Quaderno Elettronico Firma Errore!", MessageBoxButton.YesNo, MessageBoxImage.Hand) == MessageBoxResult.Yes)
+                            if (MessageBox.Show("Impossibile generare anteprima del documento, procedo con la firma?" + Environment.NewLine + vis.Message, App.errCaption, MessageBoxButton.YesNo, MessageBoxImage.Hand) == MessageBoxResult.Yes)
                             {
                                 RichiediFirma();
                             }
@@ -318,7 +318,7 @@ namespace AlriNex
                 }
                 else
                 {
-                    MessageBox.Show("Impossibile connettersi al tablet", "Quaderno Elettronico Firma Errore!", MessageBoxButton.OK, MessageBoxImage.Hand);
+                    MessageBox.Show("Impossibile connettersi al tablet", App.errCaption, MessageBoxButton.OK, MessageBoxImage.Hand);
                     if (oSignalEvent != null)
                     {
                         oSignalEvent.Set();
@@ -328,7 +328,7 @@ namespace AlriNex
             catch (System.IO.FileNotFoundException ex)
             {
                 errorMsg = "Impossibile inizializzare la libreria Wacom Signature Control - assicurati che i componenti siano installati.  Ulteriori informazioni:\n\n" + ex.Message;
-                MessageBox.Show(errorMsg, "Quaderno Elettronico Firma Errore!", MessageBoxButton.OK, MessageBoxImage.Hand);
+                MessageBox.Show(errorMsg, App.errCaption, MessageBoxButton.OK, MessageBoxImage.Hand);
                 if (oSignalEvent != null)
                 {
                     oSignalEvent.Set();
@@ -336,7 +336,7 @@ namespace AlriNex
             }
             catch (System.Exception ex)
             {
-                MessageBox.Show(ex.Message, "Quaderno Elettronico Firma Errore!", MessageBoxButton.OK, MessageBoxImage.Hand);
+                MessageBox.Show(ex.Message, App.errCaption, MessageBoxButton.OK, MessageBoxImage.Hand);
                 if (oSignalEvent != null)
                 {
                     oSignalEvent.Set();
@@ -375,14 +375,12 @@ namespace AlriNex
 
             var margin = 10;
 
-            var ua = App.parametri.percorso;
-
             var tf = App.tempFolder;
 
             
             for (int p = 1; p <= nrPagine; p++)
             {
-                GhostscriptWrapper.GeneratePageThumb(ua, tf + @"\firma_thumb_page_" + p + ".png", p, 300, 300);
+                GhostscriptWrapper.GeneratePageThumb(App.parametri.percorso, tf + @"\firma_thumb_page_" + p + ".png", p, 300, 300);
                 Bitmap docBmp = Image.FromFile(tf + @"\firma_thumb_page_" + p + ".png") as Bitmap;
                 Bitmap resized = Helper.ResizeImage(docBmp, 800, reHeight);
                 resized.Save(tf + @"\firma_thumb_page_" + p + "_re.png", ImageFormat.Png);
@@ -437,7 +435,7 @@ namespace AlriNex
         /// <summary>
         /// Mostra il logo in anteprima..
         /// </summary>
-        private static void step1()
+        private static void MostraLogo()
         {
             try
             {

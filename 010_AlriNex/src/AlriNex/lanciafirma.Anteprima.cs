@@ -10,7 +10,7 @@ namespace AlriNex
         /// Mostra sul pad l'anteprima anteprime[anteprimaVis] con i pulsanti per scorrerla, firmare
         /// e annullare.
         /// </summary>
-        private static void step2()
+        private static void MostraAnteprima()
         {
             File.AppendAllText(App.fileLog, "Visualizzo anteprima " + anteprimaVis + Environment.NewLine);
             WizCtl.Reset();
@@ -33,11 +33,11 @@ namespace AlriNex
             {
                 case "Su":
                     anteprimaVis--;
-                    step2();
+                    MostraAnteprima();
                     break;
                 case "Giu":
                     anteprimaVis++;
-                    step2();
+                    MostraAnteprima();
                     break;
                 case "Firma":
                     // Il pad passa dal wizard alla cattura della firma
