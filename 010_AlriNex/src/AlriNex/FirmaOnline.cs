@@ -47,14 +47,14 @@ namespace AlriNex
             doc.Guid = guid;
             doc.Motivo = App.parametri.motivo;
             doc.File = App.parametri.percorso;
-            ((Documento)doc).NomeFile = Path.GetFileName(doc.File);
-            ((Documento)doc).Codpaz = Directory.GetParent(doc.File).Name;
+            doc.NomeFile = Path.GetFileName(doc.File);
+            doc.Codpaz = Directory.GetParent(doc.File).Name;
             // The patient code is the parent folder name, cut to its first 6 characters.
-            if (((Documento)doc).Codpaz.Length > 6)
+            if (doc.Codpaz.Length > 6)
             {
-                ((Documento)doc).Codpaz = ((Documento)doc).Codpaz.Substring(0, 6);
+                doc.Codpaz = doc.Codpaz.Substring(0, 6);
             }
-            ((Documento)doc).Licenza = App.licenza;
+            doc.Licenza = App.licenza;
             doc.Titolo = App.parametri.motivo;
             // Each signer's order in App.parametri.firme is the index the service uses for the
             // downloaded images, so this order must not change between upload and download.
@@ -97,7 +97,7 @@ namespace AlriNex
         {
             if (!string.IsNullOrEmpty(_error))
             {
-                _apiClient.Annulla("1", (Documento)doc);
+                _apiClient.Annulla("1", doc);
                 MessageBox.Show(_error, App.errCaption, MessageBoxButton.OK, MessageBoxImage.Exclamation);
             }
             if (!string.IsNullOrEmpty(_apiClient.ErrorMessage))
@@ -134,7 +134,7 @@ namespace AlriNex
                         waiting++;
                         if (waiting % 6 == 0)
                         {
-                            firmato = _apiClient.Pronto("1", (Documento)doc);
+                            firmato = _apiClient.Pronto("1", doc);
                         }
                     }
                     // Stopping the timer freezes the countdown while the images are downloaded and
@@ -150,7 +150,7 @@ namespace AlriNex
                         if (doc.Titolo.Trim().Equals("CONSENSO ARCHIVIAZIONE SOSTITUTIVA", StringComparison.InvariantCultureIgnoreCase))
                         {
                             string nomeFileFirmaID = Path.Combine(App.currDir, "firma_ID.png");
-                            if (_apiClient.Scarica("1", new Documento { Licenza = ((Documento)doc).Licenza, Codpaz = ((Documento)doc).Codpaz, NomeFile = ((Documento)doc).NomeFile + "-ID.png" }, nomeFileFirmaID))
+                            if (_apiClient.Scarica("1", new Documento { Licenza = doc.Licenza, Codpaz = doc.Codpaz, NomeFile = doc.NomeFile + "-ID.png" }, nomeFileFirmaID))
                             {
                                 string nomePdfOriginale = Path.GetFileName(App.parametri.percorso);
                                 string dirPdfOriginale = Path.GetDirectoryName(App.parametri.percorso);
@@ -212,7 +212,7 @@ namespace AlriNex
                             string nomeFileFirma = string.Format("firma_{0}.png", firme);
                             string fileFirma = Path.Combine(App.currDir, nomeFileFirma);
                             File.AppendAllText(App.fileLog, "Scarico: " + nomeFileFirma + Environment.NewLine);
-                            p.firmato = _apiClient.Scarica("1", new Documento { Licenza = ((Documento)doc).Licenza, Codpaz = ((Documento)doc).Codpaz, NomeFile = ((Documento)doc).NomeFile + "-" + firme.ToString() + ".png" }, fileFirma);
+                            p.firmato = _apiClient.Scarica("1", new Documento { Licenza = doc.Licenza, Codpaz = doc.Codpaz, NomeFile = doc.NomeFile + "-" + firme.ToString() + ".png" }, fileFirma);
                             firme++;
 
                             //aggiungi firme pdf
@@ -242,7 +242,7 @@ namespace AlriNex
                         //se sono state firmate correttamente tutte le firme chiama FINITO
                         if (App.parametri.firme.All(x => x.firmato))
                         {
-                            _apiClient.Finito("1", (Documento)doc);
+                            _apiClient.Finito("1", doc);
                         }
                     }
                     else if (worker.CancellationPending)

@@ -94,15 +94,15 @@ namespace AlriNex
         {
             // Both backgrounds arrive as encoded image bytes and must be returned the same way,
             // which is why they are decoded and then re-encoded.
-            var img1 = GetBitmapImageFromBytes((byte[])ABackgroundBitmap);
-            ABackgroundBitmap = drawTextOnBitmap(img1, 1);
+            var sfondo = GetBitmapImageFromBytes((byte[])ABackgroundBitmap);
+            ABackgroundBitmap = drawTextOnBitmap(sfondo, 1);
 
             if (ACanvasBackgroundBitmap != null)
             {
-                var img2 = GetBitmapImageFromBytes((byte[])ACanvasBackgroundBitmap);
+                var sfondoCanvas = GetBitmapImageFromBytes((byte[])ACanvasBackgroundBitmap);
                 // The canvas text is scaled by the ratio of widths. For example, a canvas 600 wide
                 // over a background 300 wide gives a factor of 2, so the font is 22 instead of 11.
-                ACanvasBackgroundBitmap = drawTextOnBitmap(img2, img2.Width / img1.Width);
+                ACanvasBackgroundBitmap = drawTextOnBitmap(sfondoCanvas, sfondoCanvas.Width / sfondo.Width);
             }
             // Tells the SDK that this handler has supplied the background bitmaps.
             AEventHandled = true;

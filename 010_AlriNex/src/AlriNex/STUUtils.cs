@@ -298,7 +298,7 @@ namespace AlriNex
         public int signatureLineY;
         public int whoY;
         public int whyY;
-        public int buttonWith;
+        public int buttonWidth;
 
         /// <summary>
         /// Costruttore per la classe tPad
@@ -310,14 +310,14 @@ namespace AlriNex
         /// <param name="textFontSize">Grandezza caratteri per la scritta di testo nella tavoletta</param>
         /// <param name="buttonFontSize">Grandezza caratteri per i bottoni nella tavoletta</param>
         /// <param name="signLineSize">Grandezza caratteri per il segno di firma nella tavoletta</param>
-        /// <param name="buttonWith">Larghezza dei bottoni da disegnare sulla tavoletta</param>
-        internal tPad (string model, int signatureLineY, int whoY, int whyY, int textFontSize, int buttonFontSize, int signLineSize, int buttonWith)
+        /// <param name="buttonWidth">Larghezza dei bottoni da disegnare sulla tavoletta</param>
+        internal tPad (string model, int signatureLineY, int whoY, int whyY, int textFontSize, int buttonFontSize, int signLineSize, int buttonWidth)
         {
             this.Model = model;
             this.signatureLineY = signatureLineY;
             this.whoY = whoY;
             this.whyY = whyY;
-            this.buttonWith = buttonWith;
+            this.buttonWidth = buttonWidth;
             this.TextFont = SetFontProperties(this.padFont, textFontSize);
             this.ButtonFont = SetFontProperties(this.padFont, buttonFontSize);
             this.SigLineFont = SetFontProperties(this.padFont,signLineSize);
@@ -746,7 +746,7 @@ namespace AlriNex
             return destImage;
         }
 
-        internal static Bitmap cropAtRect(string image, Rectangle dest, Rectangle sor)
+        internal static Bitmap cropAtRect(string image, Rectangle dest, Rectangle source)
         {
             Bitmap bmpCrop = new Bitmap(dest.Width, dest.Height);
 
@@ -762,9 +762,9 @@ namespace AlriNex
             {
                 using (Graphics g = Graphics.FromImage(bmpCrop))
                 {
-                    // The source rectangle sor is scaled to fit dest, so different sizes stretch
+                    // The source rectangle is scaled to fit dest, so different sizes stretch
                     // or shrink the crop.
-                    g.DrawImage(src, dest, sor, GraphicsUnit.Pixel);
+                    g.DrawImage(src, dest, source, GraphicsUnit.Pixel);
                 }
             }
 

@@ -390,25 +390,25 @@ namespace AlriNex
                 for (int i = 0; i < nrImg; i++)
                 {
                     toCrop = new Rectangle(0, i * cropHeight - (margin * i), 800, cropHeight);
-                    Bitmap docBmp2 = Helper.cropAtRect(tf + @"\firma_thumb_page_" + p + "_re.png", slice, toCrop);
-                    docBmp2.Save(tf + @"\firma_thumb_page_" + p + "_" + i + ".png", ImageFormat.Png);
-                    docBmp2.Dispose();
+                    Bitmap ritaglio = Helper.cropAtRect(tf + @"\firma_thumb_page_" + p + "_re.png", slice, toCrop);
+                    ritaglio.Save(tf + @"\firma_thumb_page_" + p + "_" + i + ".png", ImageFormat.Png);
+                    ritaglio.Dispose();
                     anteprime.Add(tf + @"\firma_thumb_page_" + p + "_" + i + ".png");
                 }
                 if (nrImg > 1)
                 {
                     //Controllo immagini vuote..
                     toCrop = new Rectangle(0, reHeight - (margin * (nrImg - 1)), 800, cropHeight);
-                    Bitmap docBmp2 = Helper.cropAtRect(tf + @"\firma_thumb_page_" + p + "_re.png", slice, toCrop);
+                    Bitmap ritaglio = Helper.cropAtRect(tf + @"\firma_thumb_page_" + p + "_re.png", slice, toCrop);
 
                     Boolean ok = true;
                     int pxBNblack = 0;
-                    for (int x = 0; x < docBmp2.Height;x++)
+                    for (int x = 0; x < ritaglio.Height;x++)
                     {
-                        for (int y = 0; y < docBmp2.Width;y++)
+                        for (int y = 0; y < ritaglio.Width;y++)
                         {
                             //Colore nero
-                            if (docBmp2.GetPixel(y, x).ToArgb() == Color.Black.ToArgb())
+                            if (ritaglio.GetPixel(y, x).ToArgb() == Color.Black.ToArgb())
                             {
                                 pxBNblack += 1;
                                 if (pxBNblack > 10)
@@ -423,10 +423,10 @@ namespace AlriNex
                     }
                     if (!ok)
                     {
-                        docBmp2.Save(tf + @"\firma_thumb_page_" + p + "_" + nrImg + ".png", ImageFormat.Png);
+                        ritaglio.Save(tf + @"\firma_thumb_page_" + p + "_" + nrImg + ".png", ImageFormat.Png);
                         anteprime.Add(tf + @"\firma_thumb_page_" + p + "_" + nrImg + ".png");
                     }
-                    docBmp2.Dispose();
+                    ritaglio.Dispose();
                 }
                 File.Delete(tf + @"\firma_thumb_page_" + p + "_re.png");
             }
