@@ -72,9 +72,6 @@ namespace QEOfficeInterop
                 {
                     word = wordApp.Documents.Add(Parametri.Percorso);
                     word.Activate();
-                    var lunghezza = word.PageSetup.PaperSize;
-                    var altezzaP = word.PageSetup.PageHeight;
-                    var larghezzaP = word.PageSetup.PageWidth;
 
                     // Fields are updated before filling, so the text written into Result stays.
                     word.Fields.Update();
@@ -226,43 +223,43 @@ namespace QEOfficeInterop
             }
         }
 
-        private static void ControlloCampoFirma(Microsoft.Office.Interop.Word.Application wordApp, Microsoft.Office.Interop.Word.Field field, int v)
+        private static void ControlloCampoFirma(Microsoft.Office.Interop.Word.Application wordApp, Microsoft.Office.Interop.Word.Field field, int numero)
         {
             float top_firma_tablet, left_firma_tablet;
             // Matching uses Contains on the field code, so one field can match several keys; for
             // example a code with "FIRMATARIO1" also contains "FIRMA1", and the last matching
             // branch wins.
-            if (field.Code.Text.Contains("FIRMATARIO" + v.ToString()))
+            if (field.Code.Text.Contains("FIRMATARIO" + numero.ToString()))
             {
-                field.Result.Text = Parametri.Firmatari[v - 1].Firmatario;
+                field.Result.Text = Parametri.Firmatari[numero - 1].Firmatario;
             }
-            if (field.Code.Text.Contains("NOME" + v.ToString()))
+            if (field.Code.Text.Contains("NOME" + numero.ToString()))
             {
-                field.Result.Text = Parametri.Firmatari[v - 1].Nome;
+                field.Result.Text = Parametri.Firmatari[numero - 1].Nome;
             }
-            if (field.Code.Text.Contains("INDIRIZZO" + v.ToString()))
+            if (field.Code.Text.Contains("INDIRIZZO" + numero.ToString()))
             {
-                field.Result.Text = Parametri.Firmatari[v - 1].Indirizzo;
+                field.Result.Text = Parametri.Firmatari[numero - 1].Indirizzo;
             }
-            if (field.Code.Text.Contains("CAP" + v.ToString()))
+            if (field.Code.Text.Contains("CAP" + numero.ToString()))
             {
-                field.Result.Text = Parametri.Firmatari[v - 1].Cap;
+                field.Result.Text = Parametri.Firmatari[numero - 1].Cap;
             }
-            if (field.Code.Text.Contains("CITTA" + v.ToString()))
+            if (field.Code.Text.Contains("CITTA" + numero.ToString()))
             {
-                field.Result.Text = Parametri.Firmatari[v - 1].Citta;
+                field.Result.Text = Parametri.Firmatari[numero - 1].Citta;
             }
-            if (field.Code.Text.Contains("PROVINCIA" + v.ToString()))
+            if (field.Code.Text.Contains("PROVINCIA" + numero.ToString()))
             {
-                field.Result.Text = Parametri.Firmatari[v - 1].Provincia;
+                field.Result.Text = Parametri.Firmatari[numero - 1].Provincia;
             }
-            if (field.Code.Text.Contains("CF" + v.ToString()))
+            if (field.Code.Text.Contains("CF" + numero.ToString()))
             {
-                field.Result.Text = Parametri.Firmatari[v - 1].CF;
+                field.Result.Text = Parametri.Firmatari[numero - 1].CF;
             }
             // Besides positioning, this check also fires on any code containing "FIRMATARIO" plus
             // the number.
-            if (field.Code.Text.Contains("FIRMA" + v.ToString()))
+            if (field.Code.Text.Contains("FIRMA" + numero.ToString()))
             {
                 field.Select();
                 var pos = wordApp.Selection.Range.get_Information(WdInformation.wdVerticalPositionRelativeToPage);
@@ -273,7 +270,7 @@ namespace QEOfficeInterop
                 // an offset from the text area, for example 300 - 72 = 228.
                 top_firma_tablet = (float)pos - wordApp.ActiveDocument.PageSetup.TopMargin;
                 left_firma_tablet = (float)horiz;
-                if (v == 1)
+                if (numero == 1)
                 {
                     // Page numbers from Word start at 1.
                     page = wordApp.Selection.Range.get_Information(WdInformation.wdActiveEndPageNumber);
@@ -282,7 +279,7 @@ namespace QEOfficeInterop
                     firmaTrovata = true;
                 }
                 else
-                if (v == 2)
+                if (numero == 2)
                 {
                     page2 = wordApp.Selection.Range.get_Information(WdInformation.wdActiveEndPageNumber);
                     top2 = (int)top_firma_tablet;
@@ -292,20 +289,19 @@ namespace QEOfficeInterop
             }
         }
 
-        private static void ControlloCampoFirmaDevX(RichEditDocumentServer wordProcessor, DevExpress.XtraRichEdit.API.Native.Document document, DevExpress.XtraRichEdit.API.Native.Field field, int v)
+        private static void ControlloCampoFirmaDevX(RichEditDocumentServer wordProcessor, DevExpress.XtraRichEdit.API.Native.Document document, DevExpress.XtraRichEdit.API.Native.Field field, int numero)
         {
             // Only signature positions are computed here; data fields are filled through
             // CalculateDocumentVariable.
-            if (document.GetText(field.CodeRange).Contains("FIRMA" + v.ToString()))
+            if (document.GetText(field.CodeRange).Contains("FIRMA" + numero.ToString()))
             {
                 int left_firma;
                 float top_firma;
                 DocumentPosition position = field.CodeRange.Start;
                 var paraGr = document.Paragraphs.Get(position);
-                var sezione = document.GetSection(position);
-                var t = wordProcessor.DocumentLayout.GetElement(position, DevExpress.XtraRichEdit.API.Layout.LayoutType.Page);
+                var elementoPagina = wordProcessor.DocumentLayout.GetElement(position, DevExpress.XtraRichEdit.API.Layout.LayoutType.Page);
                 // GetPageIndex is zero-based, while Word's page numbers start at 1.
-                int pagina = wordProcessor.DocumentLayout.GetPageIndex(t) + 1;
+                int pagina = wordProcessor.DocumentLayout.GetPageIndex(elementoPagina) + 1;
                 top_firma = 0;
                 // Top is an estimate: each preceding paragraph on the field's page adds its style
                 // font size plus spacing before and after, ignoring line wrapping and multiple
@@ -344,7 +340,7 @@ namespace QEOfficeInterop
                     // Right-aligned: the signature box ends at the right margin.
                     left_firma = (int)(document.Sections[0].Page.Width - document.Sections[0].Margins.Right - firmaWidth);
                 }
-                if (v == 1)
+                if (numero == 1)
                 {
                     page = pagina;
                     top = (int)top_firma;
@@ -352,7 +348,7 @@ namespace QEOfficeInterop
                     firmaTrovata = true;
                 }
                 else
-                if (v == 2)
+                if (numero == 2)
                 {
                     page2 = pagina;
                     top2 = (int)top_firma;

@@ -120,6 +120,5 @@ namespace DevExpress.XtraRichEdit.API.Native
         public void BeginUpdate() { }
         public void EndUpdate() { }
         public string GetText(DocumentRange range) => "";
-        public Section GetSection(DocumentPosition pos) => Sections[0];
     }
 }

@@ -10,8 +10,6 @@ namespace Microsoft.Office.Interop.Word
 
     public enum WdInformation { wdActiveEndPageNumber = 3, wdVerticalPositionRelativeToPage = 6, wdHorizontalPositionRelativeToTextBoundary = 7 }
 
-    public enum WdPaperSize { wdPaperA4 = 7 }
-
     public class Application
     {
         public Documents Documents { get; }
@@ -53,9 +51,6 @@ namespace Microsoft.Office.Interop.Word
 
     public class PageSetup
     {
-        public WdPaperSize PaperSize { get; set; } = WdPaperSize.wdPaperA4;
-        public float PageHeight { get; set; } = 841.9f;
-        public float PageWidth { get; set; } = 595.3f;
         public float TopMargin { get; set; } = 70.85f;
     }
 
