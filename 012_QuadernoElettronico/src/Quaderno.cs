@@ -58,8 +58,8 @@ namespace QuadernoElettronico
                     Percorsi.RETE = new Percorso_Istanza(confr.Percorso_Mappatura);                    
                     break;
                 case TipoQuaderno.Supp:
-                    var s = Config.GetFile<Confrete>().Percorso_Supp;
-                    if (!String.IsNullOrEmpty(s)) Percorsi.RETE = new Percorso_Istanza(s);
+                    var percorsoSupp = Config.GetFile<Confrete>().Percorso_Supp;
+                    if (!String.IsNullOrEmpty(percorsoSupp)) Percorsi.RETE = new Percorso_Istanza(percorsoSupp);
                     break;
                 default:
                     break;

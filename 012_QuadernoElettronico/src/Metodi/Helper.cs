@@ -60,10 +60,10 @@ namespace QuadernoElettronico.Metodi
                 {
                     try
                     {
-                        var ls = System.IO.Directory.EnumerateFiles(temp);
+                        var fileCartella = System.IO.Directory.EnumerateFiles(temp);
                         // Compares file names with guida.dbf ignoring case.
-                        var lt = ls.Where(X => System.IO.Path.GetFileName(X).ToUpper() == "guida.dbf".ToUpper());
-                        if (lt.Count() != 0)
+                        var guide = fileCartella.Where(X => System.IO.Path.GetFileName(X).ToUpper() == "guida.dbf".ToUpper());
+                        if (guide.Count() != 0)
                         {
                             return temp;
                         }

@@ -5,7 +5,7 @@ namespace QuadernoElettronico.Files
 {
 
     /// <summary>
-    /// The shape of every settings file registered in Classi/Config.2.cs from Feaaaaaa to Stermano,
+    /// The shape of every settings file registered in Classi/Config.Registrazione.cs from Feaaaaaa to Stermano,
     /// the same as Boti49 in files.cs: Raw reads the lines of Percorso, null on failure.
     /// </summary>
     public abstract class FileImpostazioni : Interfacce.IFile
