@@ -33,10 +33,10 @@ namespace SigLib
                 //Create the new control
                 SigCtl sigCtl = new SigCtl();
                 //Create an hidden device interface
-                DynamicCapture Dynamic = new DynamicCapture();
+                DynamicCapture dynamicCapture = new DynamicCapture();
 
                 //Starting signature acquisition, who and why are required
-                DynamicCaptureResult result = Dynamic.Capture(sigCtl, who, why, what, System.Type.Missing);
+                DynamicCaptureResult result = dynamicCapture.Capture(sigCtl, who, why, what, System.Type.Missing);
                 // Only DynCaptOK yields a signature. Every other result prints a message and
                 // returns null.
                 if (result == DynamicCaptureResult.DynCaptOK)
@@ -206,13 +206,13 @@ namespace SigLib
                 doc.Load(sourcePath+"\\"+sourceFileName);
 
                 // Searching Html tag with value for Signature interpolation
-                List<HtmlNode> fsnpNodes = sigLib.findNodes(doc.DocumentNode, tagName, tagValue);
+                List<HtmlNode> nodiFirma = sigLib.findNodes(doc.DocumentNode, tagName, tagValue);
                 // Numbers the temporary images: tmpimg0.png, tmpimg1.png, and so on, one per
                 // placeholder in document order.
                 int i = 0;
 
                 //for each HTML node do signature
-                foreach (HtmlNode node in fsnpNodes)
+                foreach (HtmlNode node in nodiFirma)
                 {
                     Console.WriteLine();
 
