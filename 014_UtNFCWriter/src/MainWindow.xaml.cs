@@ -18,7 +18,7 @@ namespace Ut_NFCWriter
     public partial class MainWindow : Window, INotifyPropertyChanged
 
     {
-        public static NFCReader nff = new NFCReader();
+        public static NFCReader lettoreNfc = new NFCReader();
         public static System.Windows.Threading.Dispatcher disp;
         public static bool doneWithouthError = false;
         Dictionary<string, UTENTI> _ute = null;
@@ -41,17 +41,17 @@ namespace Ut_NFCWriter
             // Shows one ● per password character, e.g. a six-character password displays as six
             // dots.
             Password = "".PadRight(ute.First().Value.db_utpass.Length, '●');
-            nff.CardInserted += Insertedcard;
-            nff.CardEjected += ejectedCard;
+            lettoreNfc.CardInserted += Insertedcard;
+            lettoreNfc.CardEjected += ejectedCard;
 
             try
             {
-                var spinnamento=nff.GetReadersList();
-                nff.Watch();
-            }catch (Exception ex128)
+                lettoreNfc.GetReadersList();
+                lettoreNfc.Watch();
+            }catch (Exception ex)
             {
                 // No reader has its own message; any other exception shows its own text.
-                istrunction = ex128.Message == "Error SCardListReaders" ? "Errore nessun Lettore rilevato, collegare un lettore e ripetere la procedura" : "Errore: " + ex128.Message;
+                istrunction = ex.Message == "Error SCardListReaders" ? "Errore nessun Lettore rilevato, collegare un lettore e ripetere la procedura" : "Errore: " + ex.Message;
                 Immagine.Source = new BitmapImage(new Uri("/Ut_NFCWriter;component/img/errore.png", UriKind.Relative));
             }
         }
@@ -70,11 +70,11 @@ namespace Ut_NFCWriter
             istrunction = "Attendi un momento scrittura della carta in corso...  Non rimuovere il dispositivo";
             Utilizzatori.ScriviUtente(_ute.First().Value, _ute.First().Key);
             Thread.Sleep(1000);
-            var st = Utilizzatori.LeggiUtente();
+            var letto = Utilizzatori.LeggiUtente();
             // A write counts as good only if the key, db_utpass and db_utdear read back all match
             // what was written; otherwise doneWithouthError stays false, so removing the card
             // leaves the window open for another try.
-            if (st.First().Key != _ute.First().Key || st.First().Value.db_utpass != _ute.First().Value.db_utpass || st.First().Value.db_utdear != _ute.First().Value.db_utdear)
+            if (letto.First().Key != _ute.First().Key || letto.First().Value.db_utpass != _ute.First().Value.db_utpass || letto.First().Value.db_utdear != _ute.First().Value.db_utdear)
             {
                 disp.Invoke(new Action(() => Immagine.Source = new BitmapImage(new Uri("/Ut_NFCWriter;component/img/errore.png", UriKind.Relative))));
                 istrunction = "La scrittura dei dati non è andatà a buon fine, estrarre il tag NFC dal lettore e riprovare";
