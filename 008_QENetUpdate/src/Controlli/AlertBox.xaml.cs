@@ -24,7 +24,7 @@ namespace QENetUpdate.Controlli
             e.Handled = true;
         }
 
-        private void Button_Click(object sender, RoutedEventArgs e)
+        private void Ok_Click(object sender, RoutedEventArgs e)
         {
             this.Close();
         }
