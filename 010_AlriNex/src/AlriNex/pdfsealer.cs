@@ -23,10 +23,10 @@ namespace AlriNex
                 cert = RegistraCertificato();
             }
             string fileName = Path.GetFileName(App.parametri.percorso);
-            string cd = Path.GetDirectoryName(App.parametri.percorso);
+            string cartella = Path.GetDirectoryName(App.parametri.percorso);
             var idx = App.parametri.firme.IndexOf(daFirmare);
             string pdfOld = App.parametri.percorso;
-            string pdfnew = cd + @"\[Firmato]" + fileName;
+            string pdfnew = cartella + @"\[Firmato]" + fileName;
 
             PDFSigner signer = new PDFSigner(pdfOld, pdfnew, cert);
             
@@ -68,11 +68,11 @@ namespace AlriNex
                 if (File.Exists(certPath) && !CertUtils.IsFileLocked(new FileInfo(certPath)))
                 {
                     cert = new Cert(AppDomain.CurrentDomain.BaseDirectory + @"\risorse\quadernofirma.pfx", p12Pswd);
-                    X509Certificate2 test = new X509Certificate2(certPath, p12Pswd, X509KeyStorageFlags.UserKeySet);
-                    test.FriendlyName = friendlyName;
+                    X509Certificate2 certificatoX509 = new X509Certificate2(certPath, p12Pswd, X509KeyStorageFlags.UserKeySet);
+                    certificatoX509.FriendlyName = friendlyName;
                     if (!CertUtils.EsisteCertificato(friendlyName))
                     {
-                        CertUtils.AddCertToStore(test, StoreName.My, StoreLocation.CurrentUser);
+                        CertUtils.AddCertToStore(certificatoX509, StoreName.My, StoreLocation.CurrentUser);
                     }
                 }
                 else {
